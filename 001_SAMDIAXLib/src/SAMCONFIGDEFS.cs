@@ -1,0 +1,56 @@
+namespace SAMDIAXLib
+{
+	/// <summary>
+	/// Two kinds of member share this enum: CID_ values name a configuration item, and CEM_ values
+	/// are options for the CID_ item listed just above them. Option values repeat across items, so
+	/// CEM_PORT_USB and CEM_HARDWARE_HSPLUS both equal 1.
+	/// </summary>
+	public enum SAMCONFIGDEFS
+	{
+		CID_DEVICE = 1000,
+		CID_HARDWARE = 1010,
+		/// <summary>
+		/// Since 0 is the default of any enum, an unset hardware value reads as CEM_HARDWARE_NONE.
+		/// </summary>
+		CEM_HARDWARE_NONE = 0,
+		CEM_HARDWARE_HSPLUS = 1,
+		CEM_HARDWARE_K2 = 2,
+		CEM_HARDWARE_ISOSAE = 3,
+		CEM_HARDWARE_VECTOR_CANCARD2 = 4,
+		CEM_HARDWARE_VECTOR_CANCARD = 5,
+		CEM_HARDWARE_KLINE = 7,
+		CEM_HARDWARE_HSLIGHT = 8,
+		CEM_HARDWARE_HSX = 9,
+		CID_COMMENT = 1020,
+		CID_PORT = 1030,
+		CEM_PORT_USB = 1,
+		CEM_PORT_SERIAL = 2,
+		CEM_PORT_RESSOURCES = 3,
+		CEM_PORT_TCPIP = 4,
+		CEM_PORT_API = 5,
+		CID_PORTNUMBER = 1040,
+		CID_IRQ = 1050,
+		CID_IOADDRESS = 1060,
+		CID_SERIALNUMBER = 1070,
+		CID_TCPIP_PORTNUMBER = 1080,
+		CID_UDP_PORTNUMBER = 1090,
+		CID_TCPIP_ADDRESS = 1100,
+		CID_FIRMWARE_TYPE = 1110,
+		CEM_FIRMWARE_ROM = 1,
+		CEM_FIRMWARE_RAM = 2,
+		CID_FIRMWARE = 1115,
+		/// <summary>
+		/// CEM_FIRMWARE_SPECIAL is 0, so an unset firmware choice reads as SPECIAL, not AUTOSELECT.
+		/// </summary>
+		CEM_FIRMWARE_SPECIAL = 0,
+		CEM_FIRMWARE_AUTOSELECT = 1,
+		CID_FIRMWAREFILENAME = 1120,
+		CID_FIRMWARE_NEWESTVERSION = 1122,
+		CID_COPROCESSOR_FIRMWARE = 1130,
+		CEM_COPROCESSOR_FIRMWARE_SPECIAL = 0,
+		CEM_COPROCESSOR_FIRMWARE_AUTOSELECT = 1,
+		CID_COPROCESSOR_FIRMWAREFILENAME = 1140,
+		CID_COPROCESSOR_FIRMWARE_NEWESTVERSION = 1142,
+		CID_STDPARAMETERFILENAME = 1150
+	}
+}
