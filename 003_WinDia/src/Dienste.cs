@@ -723,7 +723,7 @@ namespace WinDia
                             antwort = 0;
                             break;
                         case StellgliedAktion.ReportState:
-                            antwort = (byte)(ergebnis & 0xDF);
+                            antwort = (byte)((ergebnis >> 5) & 0x01);
                             break;
                         case StellgliedAktion.Execute:
                             Array.Resize(ref ausgabe, 0x05);
@@ -732,7 +732,7 @@ namespace WinDia
                             ausgabe[2] = 0x01;
                             ausgabe[3] = 0xF9;
                             if (wert == 0)
-                                ausgabe[4] = (byte)((ergebnis >> 5) & 0x01);
+                                ausgabe[4] = (byte)(ergebnis & 0xDF);  //nur das 5. Bit löschen
                             else
                                 ausgabe[4] = (byte)(ergebnis | 0x20);  //ansonsten das 5. Bit setzen
                             GetDaten(ref ausgabe);
@@ -771,7 +771,7 @@ namespace WinDia
         /// <param name="startadresse">Adresse</param>
         /// <param name="daten">Array mit Speicherinhalt</param>
         /// <returns>OK wenn fehlerfrei, sonst Fehlercode</returns>
-        public ResponseCode SpeicherLesen(ushort startadresse, ref ushort[] daten)
+        public override ResponseCode SpeicherLesen(ushort startadresse, ref ushort[] daten)
         {
             ResponseCode retCode = ResponseCode.InvalidFormat;
 
@@ -1065,8 +1065,8 @@ namespace WinDia
                     werte.M_max_Nm = Format.ValueToString(ausgabe[21], "{0:#0}", 20.0f);
                     werte.M_soll_Nm = Format.ValueToString(ausgabe[20], "{0:#0}", 20.0f);
                     werte.M_ist_Nm = Format.ValueToString(ausgabe[14], "{0:#0}", 20.0f);
-                    werte.isABS = (ausgabe[29 + pos] & 16) > 0;
-                    werte.isGas = (ausgabe[29 + pos] & 1) > 0;
+                    werte.isABS = (ausgabe[29] & 16) > 0;
+                    werte.isGas = (ausgabe[29] & 1) > 0;
                     if (ausgabe[22] == 0)
                     {
                         werte.isCAN = true;
@@ -1113,7 +1113,7 @@ namespace WinDia
                         werte.Fehler = "";
                     }
                     werte.n_gw_UpM = Format.ValueToString(ausgabe[33 + pos], ausgabe[34 + pos], "{0:#0}", 0.16f);
-                    werte.n_ret_UpM = Format.ValueToString(ausgabe[30 + pos], ausgabe[31], "{0:#0}", 1.0f);
+                    werte.n_ret_UpM = Format.ValueToString(ausgabe[30 + pos], ausgabe[31 + pos], "{0:#0}", 1.0f);
                     werte.n_mot_UpM = Format.NotAvailable;
                     werte.M_min_Nm = Format.NotAvailable;
                     werte.M_max_Nm = Format.ValueToString(ausgabe[21 + pos], "{0:#0}", 20.0f);

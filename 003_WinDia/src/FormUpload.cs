@@ -1151,7 +1151,7 @@ namespace WinDia
 			string tmp = "--,----";
 			ushort[] wert = new ushort[2];
 			ResponseCode status = dienste.SpeicherLesen(adresse, ref wert);
-			if (status == ResponseCode.None)
+			if (status == ResponseCode.Ok)
 			{
 				// Each line is the address in hex, a comma, then both words in hex. For example,
 				// address 0x0A with words 0x12 and 0x34 gives "0A,1234". X2 is a minimum width, so

@@ -49,7 +49,7 @@ namespace WinDia
     {
       RetarderWerte werte = new RetarderWerte();
       // aktuelle Werte vom Steuergerät holen
-      if (dienst.GetRetarderWerte (werte) == ErgebnisCode.OK)
+      if (dienst.GetRetarderWerte (werte) == ResponseCode.Ok)
       {
         // nicht über 0 km/h, abbrechen
         if (werte.v_ist_kmh != "0")

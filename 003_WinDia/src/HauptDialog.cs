@@ -1,6 +1,5 @@
 namespace WinDia
 {
-    using Dieseltechnik;
     using System;
     using System.ComponentModel;
     using System.Drawing;
@@ -104,7 +103,7 @@ namespace WinDia
             }
             // Kein means user name and key code gave no access level. OnShown then forces the user
             // dialog instead of starting the unit search.
-            this.CurrentLevel = Dieseltechnik.KeyCode.GetBerechtigung(this.einstellungen.Benutzer, this.einstellungen.Keycode);
+            this.CurrentLevel = KeyCode.GetBerechtigung(this.einstellungen.Benutzer, this.einstellungen.Keycode);
             if (this.CurrentLevel == Levels.Kein)
             {
                 this.labelUser.Text = "---------";
@@ -161,7 +160,7 @@ namespace WinDia
             DialogResult result = benutzer.ShowDialog();
             benutzer.Dispose();
             this.labelUser.Text = this.einstellungen.Benutzer;
-            this.labelLevel.Text = Dieseltechnik.KeyCode.GetBerechtigung(this.einstellungen.Benutzer, this.einstellungen.Keycode).ToString();
+            this.labelLevel.Text = KeyCode.GetBerechtigung(this.einstellungen.Benutzer, this.einstellungen.Keycode).ToString();
             return result;
         }
         /// <summary>
@@ -284,7 +283,7 @@ namespace WinDia
             {
                 if (File.Exists(Anwendung.ConfigPfad + @"\Config.xml"))
                 {
-                    this.einstellungen = (Einstellungen) Dieseltechnik.ObjectXML.DeserializeFromXmlFile(Anwendung.ConfigPfad + @"\Config.xml", typeof(Einstellungen));
+                    this.einstellungen = (Einstellungen) ObjectXML.DeserializeFromXmlFile(Anwendung.ConfigPfad + @"\Config.xml", typeof(Einstellungen));
                     flag = true;
                 }
             }
@@ -295,7 +294,7 @@ namespace WinDia
             if (!flag)
             {
                 this.einstellungen.Reset();
-                Dieseltechnik.ObjectXML.SerializeToXmlFile(this.einstellungen, Anwendung.ConfigPfad + @"\Config.xml");
+                ObjectXML.SerializeToXmlFile(this.einstellungen, Anwendung.ConfigPfad + @"\Config.xml");
             }
         }
         /// <summary>

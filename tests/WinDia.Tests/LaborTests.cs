@@ -1,0 +1,232 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using WinDia.Resources;
+using Xunit;
+
+namespace WinDia.Tests
+{
+    /// <summary>
+    /// Programmieren, EEPROM komplett, EEPROM-Adresse, direktes Protokoll und Trace (Jobs 15-19).
+    /// </summary>
+    public class LaborTests
+    {
+        private static T Feld<T>(Form form, string name) where T : Control
+        {
+            return (T)form.Controls.Find(name, true)[0];
+        }
+
+        /// <summary>
+        /// Software-Verzeichnis im Temp-Ordner mit einer Datei
+        /// </summary>
+        private static Einstellungen SoftwareOrdner(string datei, string[] zeilen)
+        {
+            Einstellungen einstellungen = new Einstellungen();
+            einstellungen.Reset();
+            einstellungen.PfadSW = Path.Combine(Path.GetTempPath(), "labor_" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(einstellungen.PfadSW);
+            File.WriteAllLines(Path.Combine(einstellungen.PfadSW, datei), zeilen);
+            return einstellungen;
+        }
+
+        [Fact]
+        public void Programmieren_Digiprop_schreibt_die_Worte_der_Hex_Datei_im_Quick_Protokoll()
+        {
+            Dienste dienste = TestUmgebung.Starte("labor_digiprop.txt");
+            Einstellungen einstellungen = SoftwareOrdner("labor.hex", new[] { ":04001234567800", ":020AABCD00" });
+            List<string> trace = new List<string>();
+            dienste.SendTrace += trace.Add;
+            using (FormProgrammieren form = new FormProgrammieren(dienste, einstellungen))
+            {
+                Assert.Equal("labor.hex", Feld<ListBox>(form, "listBoxDateien").Items[0]);
+                Assert.Equal(Res.Prog_DlVorbereitet, Feld<Label>(form, "labelStatus").Text);
+                form.Programmieren(Path.Combine(einstellungen.PfadSW, "labor.hex"));
+                Assert.Equal(new[] { "Tx: 84 13 00 34 12", "Tx: 84 13 01 78 56", "Tx: 84 13 0A CD AB" },
+                             trace.FindAll(t => t.StartsWith("Tx:")));
+                Assert.Equal(Res.Prog_DlAbgeschlossen, Feld<Label>(form, "labelStatus").Text);
+                Assert.Equal(EcuTyp.Digiprop, dienste.AktuelleEcu);
+            }
+            Directory.Delete(einstellungen.PfadSW, true);
+        }
+
+        [Fact]
+        public void Programmieren_Digiprop_bricht_beim_ersten_abgelehnten_Wort_ab()
+        {
+            Dienste dienste = TestUmgebung.Starte("labor_digiprop.txt");
+            Einstellungen einstellungen = SoftwareOrdner("labor.hex", new[] { ":04001234999900", ":020AABCD00" });
+            List<string> trace = new List<string>();
+            dienste.SendTrace += trace.Add;
+            using (FormProgrammieren form = new FormProgrammieren(dienste, einstellungen))
+            {
+                form.Programmieren(Path.Combine(einstellungen.PfadSW, "labor.hex"));
+                Assert.Equal(new[] { "Tx: 84 13 00 34 12", "Tx: 84 13 01 99 99" }, trace.FindAll(t => t.StartsWith("Tx:")));
+                Assert.Equal(Res.Prog_DlFehlgeschlagen, Feld<Label>(form, "labelStatus").Text);
+                Assert.Equal(EcuTyp.Digiprop, dienste.AktuelleEcu);
+            }
+            Directory.Delete(einstellungen.PfadSW, true);
+        }
+
+        [Fact]
+        public void Programmieren_RCM_Session_Loeschen_Datei_mit_Fortschritt_Fingerprint()
+        {
+            Dienste dienste = TestUmgebung.Starte("labor_rcm.txt");
+            Einstellungen einstellungen = SoftwareOrdner("labor.s19", new[] { new string('S', 600) });
+            List<string> trace = new List<string>();
+            List<int> fortschritt = new List<int>();
+            dienste.SendTrace += trace.Add;
+            dienste.SendProgress += (wert, text) => fortschritt.Add(wert);
+            using (FormProgrammieren form = new FormProgrammieren(dienste, einstellungen))
+            {
+                form.Programmieren(Path.Combine(einstellungen.PfadSW, "labor.s19"));
+                List<string> tx = trace.FindAll(t => t.StartsWith("Tx:"));
+                Assert.Equal(3, tx.Count);
+                Assert.Equal("Tx: 10 02", tx[0]);
+                Assert.Equal("Tx: 31 01 FF 00", tx[1]);
+                Assert.StartsWith("Tx: 2E F1 5C 00 00 5B", tx[2]);
+                Assert.Equal(new[] { 33, 66, 100 }, fortschritt);
+                Assert.Equal(100, Feld<ProgressBar>(form, "progressBar1").Value);
+                Assert.Equal(Res.Prog_DlAbgeschlossen, Feld<Label>(form, "labelStatus").Text);
+            }
+            Directory.Delete(einstellungen.PfadSW, true);
+        }
+
+        [Fact]
+        public void Programmieren_RCM_ohne_Programmiersession_loescht_nicht()
+        {
+            Dienste dienste = TestUmgebung.Starte("labor_rcm_ohnesession.txt");
+            Einstellungen einstellungen = SoftwareOrdner("labor.s19", new[] { "S0" });
+            List<string> trace = new List<string>();
+            dienste.SendTrace += trace.Add;
+            using (FormProgrammieren form = new FormProgrammieren(dienste, einstellungen))
+            {
+                form.Programmieren(Path.Combine(einstellungen.PfadSW, "labor.s19"));
+                Assert.Equal(new[] { "Tx: 10 02" }, trace.FindAll(t => t.StartsWith("Tx:")));
+                Assert.Equal(Res.Prog_DlFehlgeschlagen, Feld<Label>(form, "labelStatus").Text);
+            }
+            Directory.Delete(einstellungen.PfadSW, true);
+        }
+
+        [Fact]
+        public void Programmieren_ohne_Software_Verzeichnis_meldet_es()
+        {
+            Dienste dienste = TestUmgebung.Starte("labor_rcm.txt");
+            Einstellungen einstellungen = new Einstellungen();
+            einstellungen.Reset();
+            einstellungen.PfadSW = Path.Combine(Path.GetTempPath(), "labor_fehlt_" + Guid.NewGuid().ToString("N"));
+            using (FormProgrammieren form = new FormProgrammieren(dienste, einstellungen))
+            {
+                Assert.Equal(Res.Prog_PfadExistiertNicht, Feld<Label>(form, "labelStatus").Text);
+                Assert.False(Feld<Button>(form, "buttonProgrammieren").Enabled);
+            }
+        }
+
+        [Fact]
+        public void EepromKomplett_Digiprop_liest_jede_Zelle_im_Quick_Protokoll()
+        {
+            Dienste dienste = TestUmgebung.Starte("labor_digiprop.txt");
+            using (FormEepromKomplett form = new FormEepromKomplett(dienste))
+            {
+                form.Show();
+                Feld<Button>(form, "buttonLesen").PerformClick();
+                ListBox liste = Feld<ListBox>(form, "listBoxInhalt");
+                Assert.Equal(0x100, liste.Items.Count);
+                Assert.Equal("0000: 12 34", liste.Items[0]);
+                Assert.Equal("0001: 56 78", liste.Items[1]);
+                Assert.Equal("0002: --", liste.Items[2]);
+                Assert.Equal("00FF: --", liste.Items[0xFF]);
+                Assert.Equal(EcuTyp.Digiprop, dienste.AktuelleEcu);
+            }
+        }
+
+        [Fact]
+        public void EepromKomplett_RCM_liest_16_Bytes_je_Anfrage()
+        {
+            Dienste dienste = TestUmgebung.Starte("labor_rcm.txt");
+            List<string> trace = new List<string>();
+            dienste.SendTrace += trace.Add;
+            using (FormEepromKomplett form = new FormEepromKomplett(dienste))
+            {
+                form.Show();
+                Feld<Button>(form, "buttonLesen").PerformClick();
+                ListBox liste = Feld<ListBox>(form, "listBoxInhalt");
+                Assert.Equal(0x800, liste.Items.Count);
+                Assert.Equal("0000: 00 11 22 33 44 55 66 77 88 99 AA BB CC DD EE FF", liste.Items[0]);
+                Assert.Equal("0010: --", liste.Items[1]);
+                Assert.Equal("Tx: 23 13 10 7F F0 10", trace.FindLast(t => t.StartsWith("Tx:")));
+            }
+        }
+
+        [Fact]
+        public void EepromAdresse_Digiprop_liest_und_schreibt_ein_Wort_im_Quick_Protokoll()
+        {
+            Dienste dienste = TestUmgebung.Starte("labor_digiprop.txt");
+            List<string> trace = new List<string>();
+            dienste.SendTrace += trace.Add;
+            using (FormEepromAdresse form = new FormEepromAdresse(dienste))
+            {
+                form.Show();
+                NumericUpDown adresse = Feld<NumericUpDown>(form, "numericUpDownAdresse");
+                NumericUpDown wert = Feld<NumericUpDown>(form, "numericUpDownWert");
+                adresse.Value = 1;
+                Feld<Button>(form, "buttonLesen").PerformClick();
+                Assert.Equal(0x5678, wert.Value);
+                Assert.Equal("Ok", Feld<Label>(form, "labelStatus").Text);
+                adresse.Value = 0;
+                wert.Value = 0x1234;
+                Feld<Button>(form, "buttonSchreiben").PerformClick();
+                Assert.Equal("Tx: 84 13 00 34 12", trace.FindLast(t => t.StartsWith("Tx:")));
+                Assert.Equal("Ok", Feld<Label>(form, "labelStatus").Text);
+                Assert.Equal(EcuTyp.Digiprop, dienste.AktuelleEcu);
+            }
+        }
+
+        [Fact]
+        public void EepromAdresse_RCM_liest_und_schreibt_zwei_Bytes()
+        {
+            Dienste dienste = TestUmgebung.Starte("labor_rcm.txt");
+            List<string> trace = new List<string>();
+            dienste.SendTrace += trace.Add;
+            using (FormEepromAdresse form = new FormEepromAdresse(dienste))
+            {
+                form.Show();
+                Feld<NumericUpDown>(form, "numericUpDownAdresse").Value = 5;
+                Feld<Button>(form, "buttonLesen").PerformClick();
+                Assert.Equal(0xABCD, Feld<NumericUpDown>(form, "numericUpDownWert").Value);
+                Feld<NumericUpDown>(form, "numericUpDownWert").Value = 0x1234;
+                Feld<Button>(form, "buttonSchreiben").PerformClick();
+                Assert.Equal("Tx: 3D 13 10 00 05 02 12 34", trace.FindLast(t => t.StartsWith("Tx:")));
+                Assert.Equal("Ok", Feld<Label>(form, "labelStatus").Text);
+            }
+        }
+
+        [Fact]
+        public void DirektProtokoll_zeigt_Anfrage_und_Antwort()
+        {
+            Dienste dienste = TestUmgebung.Starte("labor_rcm.txt");
+            using (FormDirektProtokoll form = new FormDirektProtokoll(dienste))
+            {
+                form.Show();
+                Feld<TextBox>(form, "textBoxAnfrage").Text = "22 F1 93";
+                Feld<Button>(form, "buttonSenden").PerformClick();
+                ListBox liste = Feld<ListBox>(form, "listBoxProtokoll");
+                Assert.Equal(new object[] { "Tx: 22 F1 93", "Rx: 62 F1 93 52 43 4D" }, liste.Items.Cast<object>());
+            }
+        }
+
+        [Fact]
+        public void Trace_zeigt_die_Meldungen_einer_Anfrage_bis_zum_Schliessen()
+        {
+            Dienste dienste = TestUmgebung.Starte("labor_rcm.txt");
+            FormTrace form = new FormTrace(dienste);
+            form.Show();
+            ListBox liste = Feld<ListBox>(form, "listBoxTrace");
+            dienste.DirektRequest("22 F1 93");
+            Assert.Equal(new object[] { "Tx: 22 F1 93", "Rx: 62 F1 93 52 43 4D" }, liste.Items.Cast<object>());
+            form.Close();
+            dienste.DirektRequest("22 F1 93");
+            Assert.Equal(2, liste.Items.Count);
+        }
+    }
+}

@@ -1,0 +1,36 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace WinDia.Tests
+{
+    /// <summary>
+    /// Gemeinsame Hilfen: Dienste mit einer Einheitendatei (Einheiten\*.txt) starten, wie HauptDialog.OnShown.
+    /// </summary>
+    static class TestUmgebung
+    {
+        public static string Einheit(string name)
+        {
+            return Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Einheiten", name);
+        }
+
+        /// <summary>
+        /// Startet Dienste mit der Einheitendatei (null: keine Einheit) und sucht das Steuergerät.
+        /// </summary>
+        public static Dienste Starte(string einheit, List<string> status = null)
+        {
+            Environment.SetEnvironmentVariable("WINDIA_ECU", einheit == null ? null : Einheit(einheit));
+            Einstellungen einstellungen = new Einstellungen();
+            einstellungen.Reset();
+            Dienste dienste = new Dienste(einstellungen);
+            if (status != null)
+                dienste.SendStatus += status.Add;
+            dienste.Start(einstellungen);
+            dienste.SucheEcu();
+            return dienste;
+        }
+    }
+}
