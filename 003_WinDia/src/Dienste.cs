@@ -469,7 +469,7 @@ namespace WinDia
             // 2.55. For example, 1.35 becomes 135. The value 2.55 itself is rejected, so the byte
             // never reaches 255.
             if (float.TryParse(parameter.RetarderHochtrieb, out floatWert))
-                if (floatWert >= 2.55 || floatWert <= 0)
+                if (floatWert >= 2.55f || floatWert <= 0)
                 {
                     parameter.RetarderHochtrieb = Format.SignalInvalid;
                     retCode = ResponseCode.InvalidFormat;
@@ -477,9 +477,10 @@ namespace WinDia
                 else
                 {
                     floatWert *= 100;
-                    // The cast truncates, so 1.234 becomes 123 and any part below one hundredth is
-                    // dropped.
-                    writeArray[3] = (byte)floatWert;
+                    // Through decimal the float keeps its 7 digits (0.53 * 100 stays 53, not 52.99...),
+                    // then the cast truncates, so 1.234 becomes 123 and any part below one hundredth
+                    // is dropped.
+                    writeArray[3] = (byte)(decimal)floatWert;
                 }
             else
             {
@@ -512,7 +513,7 @@ namespace WinDia
             // The same strictly-between-0-and-2.55 rule and ×100 byte scaling apply as for
             // RetarderHochtrieb.
             if (float.TryParse(parameter.WapuUebersetzung, out floatWert))
-                if (floatWert >= 2.55 || floatWert <= 0)
+                if (floatWert >= 2.55f || floatWert <= 0)
                 {
                     parameter.WapuUebersetzung = Format.SignalInvalid;
                     retCode = ResponseCode.InvalidFormat;
@@ -520,7 +521,7 @@ namespace WinDia
                 else
                 {
                     floatWert *= 100;
-                    writeArray[6] = (byte)floatWert;
+                    writeArray[6] = (byte)(decimal)floatWert;
                 }
             else
             {

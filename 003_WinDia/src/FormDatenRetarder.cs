@@ -118,7 +118,7 @@ namespace WinDia
       else
         labelFehler.Text = werte.Fehler;
 
-      if (true && datei != null && listViewWerte != null)
+      if (datei != null)
       {
         StringBuilder zeile = new StringBuilder(DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss.fff"));
         foreach (string[] wert in liste)
@@ -168,7 +168,7 @@ namespace WinDia
       }
       else
       {
-        
+        datei = null;
         buttonAufzeichnung.Text = Res.Ret_AufzeichnungStarten;
       }
     }

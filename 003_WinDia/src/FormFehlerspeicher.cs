@@ -39,7 +39,7 @@ namespace WinDia
             // Tabulator zwischen Code und Text wie in der Anzeige der Retarderwerte
             string zeile = fehler.Replace("\t", "  -  ");
             if (zeile.StartsWith("_"))
-              zeile = zeile;
+              zeile = Aktiv + zeile.Substring(1);
             listBoxFehler.Items.Add(zeile);
           }
           break;

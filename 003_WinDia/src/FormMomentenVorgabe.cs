@@ -34,7 +34,7 @@ namespace WinDia
     /// </summary>
     private void OnClosing(object sender, FormClosingEventArgs e)
     {
-      dienst.Ventiltest(Stellglied.MomentVorgabe, StellgliedAktion.ReportState, 0);
+      dienst.Ventiltest(Stellglied.MomentVorgabe, StellgliedAktion.ReturnControl, 0);
     }
   }
 }

@@ -40,7 +40,7 @@ namespace WinDia
 
     private void SpanischClick(object sender, EventArgs e)
     {
-      Waehle(3);
+      Waehle(2);
     }
 
     private void ChinesischClick(object sender, EventArgs e)
