@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Threading;
+using System.Windows.Forms;
 using Xunit;
 
 namespace WinDia.Tests
@@ -31,6 +32,65 @@ namespace WinDia.Tests
             Assert.Equal("0000,00112233445566778899AABBCCDDEEFF", zeilen[2]);
             Assert.Equal("0010," + new string('-', 32), zeilen[3]);
             Assert.Equal("7FF0," + new string('-', 32), zeilen[zeilen.Length - 1]);
+        }
+    
+        [Fact]
+        public void FormUpload_schreibt_Abschnitte_Ident_und_Fehler_in_die_Datei()
+        {
+            Dienste dienste = TestUmgebung.Starte("upload_rcm.txt");
+            Einstellungen einstellungen = new Einstellungen();
+            einstellungen.Reset();
+            einstellungen.PfadUploads = Path.Combine(Path.GetTempPath(), "windia_upload_" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(einstellungen.PfadUploads);
+            using (FormUpload form = new FormUpload(dienste, einstellungen))
+            {
+                form.Show();
+                ((ComboBox)Finde(form, "comboBoxHersteller")).SelectedIndex = 0;
+                Finde(form, "textBoxTyp").Text = "Tourismo";
+                Finde(form, "textBoxKennzeichen").Text = "S-AB 123";
+                Finde(form, "textBoxGewicht").Text = "18000";
+                Finde(form, "textBoxKunde").Text = "Kunde";
+                Finde(form, "textBoxStadt").Text = "Stuttgart";
+                ComboBox land = (ComboBox)Finde(form, "comboBoxLand");
+                land.SelectedIndex = land.FindStringExact("Deutschland_DE");
+                ((RadioButton)Finde(form, "radioButtonBus")).Checked = true;
+                ((ComboBox)Finde(form, "comboBoxEinsatz")).SelectedIndex = 2;
+                Assert.True(Finde(form, "buttonUploadStart").Visible);
+                // den Speichern-Dialog mit dem vorgeschlagenen Namen bestätigen
+                System.Windows.Forms.Timer zeit = new System.Windows.Forms.Timer();
+                zeit.Interval = 200;
+                zeit.Tick += (s, e) =>
+                {
+                    foreach (Form offen in Application.OpenForms)
+                        if (offen != form && offen.AcceptButton != null)
+                        {
+                            zeit.Stop();
+                            offen.AcceptButton.PerformClick();
+                            break;
+                        }
+                };
+                zeit.Start();
+                ((Button)Finde(form, "buttonUploadStart")).PerformClick();
+                string datei = Path.Combine(einstellungen.PfadUploads, "Upload.ecu");
+                for (int i = 0; i < 300 && !Finde(form, "labelPflichtfelder").Text.Equals(WinDia.Resources.Res.Ul_erfolgreichAbgeschlossen); i++)
+                {
+                    Application.DoEvents();
+                    Thread.Sleep(20);
+                }
+                string[] zeilen = File.ReadAllLines(datei);
+                Assert.Equal(new[] { "[WinDia]", "[Eingaben]", "[Ident]", "[Fehlerspeicher]", "[EEPROM]" }, Array.FindAll(zeilen, z => z.StartsWith("[")));
+                Assert.Contains("Land=\"Deutschland\"", zeilen);
+                Assert.Contains("Einsatzbereich=\"Stadtbus\"", zeilen);
+                Assert.Contains("HardwareKennung=\"RCM-HW\"", zeilen);
+                Assert.Contains("EventAnz=1", zeilen);
+                Assert.Contains("Event1=\"001234  - aktuell\"", zeilen);
+                Assert.Contains("0000,00112233445566778899AABBCCDDEEFF", zeilen);
+            }
+        }
+
+        private static Control Finde(Form form, string name)
+        {
+            return form.Controls.Find(name, true)[0];
         }
     }
 }
