@@ -8,6 +8,7 @@ using System.Threading;
 using System.Windows.Forms;
 using WinDia.Resources;
 using Xunit;
+using static WinDia.Tests.TestUmgebung;
 
 namespace WinDia.Tests
 {
@@ -21,7 +22,7 @@ namespace WinDia.Tests
         /// <summary>
         /// gesendete Anfragen ("Tx: ..." ohne Präfix) in ihrer Reihenfolge
         /// </summary>
-        private readonly List<string> gesendet = new List<string>();
+        private List<string> gesendet = new List<string>();
         private readonly List<Form> formulare = new List<Form>();
 
         public DiagnoseTests()
@@ -41,7 +42,7 @@ namespace WinDia.Tests
         private Dienste Starte(string einheit)
         {
             Dienste dienste = TestUmgebung.Starte(einheit);
-            dienste.SendTrace += text => { if (text.StartsWith("Tx: ")) gesendet.Add(text.Substring(4)); };
+            gesendet = Gesendet(dienste);
             return dienste;
         }
 
@@ -53,11 +54,6 @@ namespace WinDia.Tests
             formulare.Add(form);
             form.Show();
             return form;
-        }
-
-        private static T Element<T>(Form form, string name) where T : Control
-        {
-            return (T)form.Controls.Find(name, true)[0];
         }
 
         /// <summary>

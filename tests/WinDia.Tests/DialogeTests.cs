@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Windows.Forms;
 using Xunit;
+using static WinDia.Tests.TestUmgebung;
 
 namespace WinDia.Tests
 {
@@ -49,11 +50,6 @@ namespace WinDia.Tests
             formulare.Add(form);
             form.Show();
             return form;
-        }
-
-        private static T Element<T>(Form form, string name) where T : Control
-        {
-            return (T)form.Controls.Find(name, true)[0];
         }
 
         [Fact]

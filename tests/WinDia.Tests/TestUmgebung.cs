@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Windows.Forms;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -31,6 +32,21 @@ namespace WinDia.Tests
             dienste.Start(einstellungen);
             dienste.SucheEcu();
             return dienste;
+        }
+
+        /// <summary>
+        /// Sammelt die gesendeten Anfragen (Trace "Tx: ..." ohne Präfix) in ihrer Reihenfolge.
+        /// </summary>
+        public static List<string> Gesendet(Dienste dienste)
+        {
+            List<string> gesendet = new List<string>();
+            dienste.SendTrace += text => { if (text.StartsWith("Tx: ")) gesendet.Add(text.Substring(4)); };
+            return gesendet;
+        }
+
+        public static T Element<T>(Form form, string name) where T : Control
+        {
+            return (T)form.Controls.Find(name, true)[0];
         }
     }
 }

@@ -4,6 +4,7 @@ using System.IO;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
+using static WinDia.Tests.TestUmgebung;
 
 namespace WinDia.Tests
 {
@@ -45,17 +46,17 @@ namespace WinDia.Tests
             using (FormUpload form = new FormUpload(dienste, einstellungen))
             {
                 form.Show();
-                ((ComboBox)Finde(form, "comboBoxHersteller")).SelectedIndex = 0;
-                Finde(form, "textBoxTyp").Text = "Tourismo";
-                Finde(form, "textBoxKennzeichen").Text = "S-AB 123";
-                Finde(form, "textBoxGewicht").Text = "18000";
-                Finde(form, "textBoxKunde").Text = "Kunde";
-                Finde(form, "textBoxStadt").Text = "Stuttgart";
-                ComboBox land = (ComboBox)Finde(form, "comboBoxLand");
+                Element<ComboBox>(form, "comboBoxHersteller").SelectedIndex = 0;
+                Element<Control>(form, "textBoxTyp").Text = "Tourismo";
+                Element<Control>(form, "textBoxKennzeichen").Text = "S-AB 123";
+                Element<Control>(form, "textBoxGewicht").Text = "18000";
+                Element<Control>(form, "textBoxKunde").Text = "Kunde";
+                Element<Control>(form, "textBoxStadt").Text = "Stuttgart";
+                ComboBox land = Element<ComboBox>(form, "comboBoxLand");
                 land.SelectedIndex = land.FindStringExact("Deutschland_DE");
-                ((RadioButton)Finde(form, "radioButtonBus")).Checked = true;
-                ((ComboBox)Finde(form, "comboBoxEinsatz")).SelectedIndex = 2;
-                Assert.True(Finde(form, "buttonUploadStart").Visible);
+                Element<RadioButton>(form, "radioButtonBus").Checked = true;
+                Element<ComboBox>(form, "comboBoxEinsatz").SelectedIndex = 2;
+                Assert.True(Element<Control>(form, "buttonUploadStart").Visible);
                 // den Speichern-Dialog mit dem vorgeschlagenen Namen bestätigen
                 System.Windows.Forms.Timer zeit = new System.Windows.Forms.Timer();
                 zeit.Interval = 200;
@@ -70,9 +71,9 @@ namespace WinDia.Tests
                         }
                 };
                 zeit.Start();
-                ((Button)Finde(form, "buttonUploadStart")).PerformClick();
+                Element<Button>(form, "buttonUploadStart").PerformClick();
                 string datei = Path.Combine(einstellungen.PfadUploads, "Upload.ecu");
-                for (int i = 0; i < 300 && !Finde(form, "labelPflichtfelder").Text.Equals(WinDia.Resources.Res.Ul_erfolgreichAbgeschlossen); i++)
+                for (int i = 0; i < 300 && !Element<Control>(form, "labelPflichtfelder").Text.Equals(WinDia.Resources.Res.Ul_erfolgreichAbgeschlossen); i++)
                 {
                     Application.DoEvents();
                     Thread.Sleep(20);
@@ -86,11 +87,6 @@ namespace WinDia.Tests
                 Assert.Contains("Event1=\"001234  - aktuell\"", zeilen);
                 Assert.Contains("0000,00112233445566778899AABBCCDDEEFF", zeilen);
             }
-        }
-
-        private static Control Finde(Form form, string name)
-        {
-            return form.Controls.Find(name, true)[0];
         }
     }
 }
