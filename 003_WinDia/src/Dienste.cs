@@ -477,10 +477,10 @@ namespace WinDia
                 else
                 {
                     floatWert *= 100;
-                    // Through decimal the float keeps its 7 digits (0.53 * 100 stays 53, not 52.99...),
+                    // Rounded to four places the float loses its error (0.53 * 100 stays 53, not 52.99...),
                     // then the cast truncates, so 1.234 becomes 123 and any part below one hundredth
                     // is dropped.
-                    writeArray[3] = (byte)(decimal)floatWert;
+                    writeArray[3] = (byte)Math.Round(floatWert, 4);
                 }
             else
             {
@@ -521,7 +521,7 @@ namespace WinDia
                 else
                 {
                     floatWert *= 100;
-                    writeArray[6] = (byte)(decimal)floatWert;
+                    writeArray[6] = (byte)Math.Round(floatWert, 4);
                 }
             else
             {

@@ -183,6 +183,8 @@ namespace WinDia
         private ResponseCode Anfrage(byte[] daten, out byte[] antwort)
         {
             antwort = null;
+            if (daten == null)
+                return ResponseCode.InvalidFormat;
             if (AktuelleEcu == EcuTyp.keine)
                 return ResponseCode.NoCommunication;
             int status = ifm.Request(daten, out antwort);

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Diagnostics;
 using System.Drawing;
 using System.Globalization;
 using System.Linq;
@@ -54,19 +53,6 @@ namespace WinDia.Tests
             formulare.Add(form);
             form.Show();
             return form;
-        }
-
-        /// <summary>
-        /// Lässt die Nachrichtenschleife (und damit den Timer) laufen, bis die Bedingung gilt, höchstens 3 s.
-        /// </summary>
-        private static void Warte(Func<bool> bedingung)
-        {
-            Stopwatch uhr = Stopwatch.StartNew();
-            while (!bedingung() && uhr.ElapsedMilliseconds < 3000)
-            {
-                Application.DoEvents();
-                Thread.Sleep(10);
-            }
         }
 
         #region EOL-Parameter (FormEol)
@@ -142,10 +128,16 @@ namespace WinDia.Tests
         {
             FormEol form = Zeige(new FormEol(Starte("diag_rcm.txt"), Levels.Development));
             Element<TextBox>(form, "textBoxiWapu").Text = "0,53";
-
+            Element<Button>(form, "buttonSchreiben").PerformClick();
+            Element<TextBox>(form, "textBoxiRet").Text = "1,234";
+            Element<Button>(form, "buttonSchreiben").PerformClick();
+            // NaN besteht float.TryParse und die Bereichsprüfung: gesendet wird, geworfen nicht
+            Element<TextBox>(form, "textBoxiRet").Text = "NaN";
             Element<Button>(form, "buttonSchreiben").PerformClick();
 
             Assert.Contains("2E 00 02 87 0A 1E 35", gesendet);
+            Assert.Contains("2E 00 02 7B 0A 1E 35", gesendet);
+            Assert.Equal(3, gesendet.Count(anfrage => anfrage.StartsWith("2E 00 02")));
         }
 
         [Theory]
@@ -171,9 +163,8 @@ namespace WinDia.Tests
             FormVentiltest form = Zeige(new FormVentiltest(Starte("diag_vera.txt")));
             GroupBox prop = Element<GroupBox>(form, "groupBoxProp");
 
-            Warte(() => prop.Enabled);
+            Warte(() => prop.Enabled, "Ventile freigegeben");
 
-            Assert.True(prop.Enabled);
             Assert.True(Element<GroupBox>(form, "groupBoxSW").Enabled);
             Assert.False(Element<GroupBox>(form, "groupBoxDvk").Enabled);   // meldet 65535: nicht vorhanden
             Assert.True(Element<GroupBox>(form, "groupBoxVR119").Enabled);
@@ -185,7 +176,7 @@ namespace WinDia.Tests
         {
             FormVentiltest form = Zeige(new FormVentiltest(Starte("diag_vera_fahrt.txt")));
 
-            Warte(() => gesendet.Contains("30 34 00 00 00"));
+            Warte(() => gesendet.Contains("30 34 00 00 00"), "Anfrage 30 34 00 00 00");
 
             Assert.Equal(new[] { "21 21", "30 31 00 00 00", "30 30 00 00 00", "30 32 00 00 00", "30 34 00 00 00" }, gesendet.Take(5));
             Assert.Equal(Res.Vt_NurImStillstand + " (v = 50km/h)", Element<Label>(form, "labelStatusText").Text);

@@ -212,6 +212,12 @@ namespace WinDia.Tests
                 Feld<Button>(form, "buttonSenden").PerformClick();
                 ListBox liste = Feld<ListBox>(form, "listBoxProtokoll");
                 Assert.Equal(new object[] { "Tx: 22 F1 93", "Rx: 62 F1 93 52 43 4D" }, liste.Items.Cast<object>());
+                // ein leeres Feld ist keine Anfrage: nichts wird gesendet, die Antwort nennt den Fehler
+                List<string> gesendet = TestUmgebung.Gesendet(dienste);
+                Feld<TextBox>(form, "textBoxAnfrage").Text = "";
+                Feld<Button>(form, "buttonSenden").PerformClick();
+                Assert.Empty(gesendet);
+                Assert.Equal(new object[] { "Tx: ", "Rx: InvalidFormat" }, liste.Items.Cast<object>().Skip(2));
             }
         }
 

@@ -47,12 +47,7 @@ namespace WinDia.Tests
                 };
                 zeit.Start();
                 dialog.Show();
-                for (int i = 0; i < 50 && !anmeldung; i++)
-                {
-                    Application.DoEvents();
-                    System.Threading.Thread.Sleep(20);
-                }
-                Assert.True(anmeldung);
+                TestUmgebung.Warte(() => anmeldung, "Anmeldedialog");
             }
         }
 

@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.IO;
+using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
@@ -47,6 +49,21 @@ namespace WinDia.Tests
         public static T Element<T>(Form form, string name) where T : Control
         {
             return (T)form.Controls.Find(name, true)[0];
+        }
+
+        /// <summary>
+        /// Lässt die Nachrichtenschleife laufen, bis die Bedingung gilt; nach 60 s (belastete Maschine)
+        /// schlägt der Test fehl und nennt, was ausblieb.
+        /// </summary>
+        public static void Warte(Func<bool> bedingung, string was)
+        {
+            Stopwatch uhr = Stopwatch.StartNew();
+            while (!bedingung())
+            {
+                Assert.True(uhr.ElapsedMilliseconds < 60000, "nach 60 s nicht eingetreten: " + was);
+                Application.DoEvents();
+                Thread.Sleep(10);
+            }
         }
     }
 }

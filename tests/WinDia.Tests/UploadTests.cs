@@ -73,11 +73,7 @@ namespace WinDia.Tests
                 zeit.Start();
                 Element<Button>(form, "buttonUploadStart").PerformClick();
                 string datei = Path.Combine(einstellungen.PfadUploads, "Upload.ecu");
-                for (int i = 0; i < 300 && !Element<Control>(form, "labelPflichtfelder").Text.Equals(WinDia.Resources.Res.Ul_erfolgreichAbgeschlossen); i++)
-                {
-                    Application.DoEvents();
-                    Thread.Sleep(20);
-                }
+                Warte(() => Element<Control>(form, "labelPflichtfelder").Text.Equals(WinDia.Resources.Res.Ul_erfolgreichAbgeschlossen), "Upload erfolgreich abgeschlossen");
                 string[] zeilen = File.ReadAllLines(datei);
                 Assert.Equal(new[] { "[WinDia]", "[Eingaben]", "[Ident]", "[Fehlerspeicher]", "[EEPROM]" }, Array.FindAll(zeilen, z => z.StartsWith("[")));
                 Assert.Contains("Land=\"Deutschland\"", zeilen);
