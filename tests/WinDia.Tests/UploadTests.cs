@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
-using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 using static WinDia.Tests.TestUmgebung;
@@ -16,14 +15,9 @@ namespace WinDia.Tests
             Dienste dienste = TestUmgebung.Starte("upload_rcm.txt");
             string datei = Path.GetTempFileName();
             List<string> meldungen = new List<string>();
-            ManualResetEvent fertig = new ManualResetEvent(false);
-            dienste.SendProgress += (fortschritt, text) =>
-            {
-                lock (meldungen) meldungen.Add(text.Substring(0, 2) + fortschritt);
-                if (text.StartsWith("5|")) fertig.Set();
-            };
+            dienste.SendProgress += (fortschritt, text) => meldungen.Add(text.Substring(0, 2) + fortschritt);
             dienste.Upload("[WinDia]" + Environment.NewLine, datei);
-            Assert.True(fertig.WaitOne(60000));
+            Warte(() => meldungen.Contains("5|100"), "5|Upload");
             Assert.Contains("1|0", meldungen);
             Assert.Contains("1|50", meldungen);
             Assert.Equal("5|100", meldungen[meldungen.Count - 1]);
@@ -71,7 +65,14 @@ namespace WinDia.Tests
                         }
                 };
                 zeit.Start();
-                Element<Button>(form, "buttonUploadStart").PerformClick();
+                // Monos modale Schleife gibt den Dialog unter Last bisweilen von selbst auf (Cancel, nichts
+                // gestartet): dann klickt der Test wie ein Benutzer noch einmal
+                Warte(() =>
+                {
+                    if (zeit.Enabled)
+                        Element<Button>(form, "buttonUploadStart").PerformClick();
+                    return !zeit.Enabled;
+                }, "Speichern-Dialog bestätigt");
                 string datei = Path.Combine(einstellungen.PfadUploads, "Upload.ecu");
                 Warte(() => Element<Control>(form, "labelPflichtfelder").Text.Equals(WinDia.Resources.Res.Ul_erfolgreichAbgeschlossen), "Upload erfolgreich abgeschlossen");
                 string[] zeilen = File.ReadAllLines(datei);
