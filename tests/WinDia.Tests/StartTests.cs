@@ -48,6 +48,10 @@ namespace WinDia.Tests
                 zeit.Start();
                 dialog.Show();
                 TestUmgebung.Warte(() => anmeldung, "Anmeldedialog");
+                // abgebrochen: das Programm endet mit Application.Exit; dessen Quit-Meldung hier verarbeiten,
+                // sonst beendete sie den nächsten modalen Dialog dieses Threads (etwa in FormUpload) sofort
+                Application.DoEvents();
+                Assert.True(dialog.IsDisposed);
             }
         }
 

@@ -26,9 +26,6 @@ namespace WinDia.Tests
         public static Dienste Starte(string einheit, List<string> status = null)
         {
             Environment.SetEnvironmentVariable("WINDIA_ECU", einheit == null ? null : Einheit(einheit));
-            // wie unter Application.Run (Program.Main): die Meldungen des BackgroundWorkers kommen der Reihe
-            // nach im UI-Thread an, nicht ungeordnet im Thread-Pool von xunits Kontext
-            SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
             Einstellungen einstellungen = new Einstellungen();
             einstellungen.Reset();
             Dienste dienste = new Dienste(einstellungen);

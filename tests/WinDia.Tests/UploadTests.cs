@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 using static WinDia.Tests.TestUmgebung;
@@ -9,15 +10,40 @@ namespace WinDia.Tests
 {
     public class UploadTests
     {
+        /// <summary>
+        /// Stellt die Meldungen des BackgroundWorkers wie unter Application.Run über die Nachrichtenschleife
+        /// des Fensters zu: Monos WindowsFormsSynchronizationContext nutzt für alle Threads das Steuerelement
+        /// des Threads, der ihn zuerst brauchte, xunit aber wechselt zwischen seinen Threads.
+        /// </summary>
+        private class FensterKontext : SynchronizationContext
+        {
+            private readonly Control fenster;
+
+            public FensterKontext(Control fenster)
+            {
+                this.fenster = fenster;
+            }
+
+            public override void Post(SendOrPostCallback d, object state)
+            {
+                fenster.BeginInvoke(d, state);
+            }
+        }
+
         [Fact]
         public void Upload_liest_das_EEPROM_im_Hintergrund_und_meldet_Fortschritt()
         {
             Dienste dienste = TestUmgebung.Starte("upload_rcm.txt");
             string datei = Path.GetTempFileName();
             List<string> meldungen = new List<string>();
-            dienste.SendProgress += (fortschritt, text) => meldungen.Add(text.Substring(0, 2) + fortschritt);
+            ManualResetEvent fertig = new ManualResetEvent(false);
+            dienste.SendProgress += (fortschritt, text) =>
+            {
+                lock (meldungen) meldungen.Add(text.Substring(0, 2) + fortschritt);
+                if (text.StartsWith("5|")) fertig.Set();
+            };
             dienste.Upload("[WinDia]" + Environment.NewLine, datei);
-            Warte(() => meldungen.Contains("5|100"), "5|Upload");
+            Assert.True(fertig.WaitOne(60000));
             Assert.Contains("1|0", meldungen);
             Assert.Contains("1|50", meldungen);
             Assert.Equal("5|100", meldungen[meldungen.Count - 1]);
@@ -60,19 +86,14 @@ namespace WinDia.Tests
                         if (offen != form && offen.AcceptButton != null)
                         {
                             zeit.Stop();
+                            // erst hier: das Anlegen des Dialogs ersetzt den Kontext des Threads
+                            SynchronizationContext.SetSynchronizationContext(new FensterKontext(form));
                             offen.AcceptButton.PerformClick();
                             break;
                         }
                 };
                 zeit.Start();
-                // Monos modale Schleife gibt den Dialog unter Last bisweilen von selbst auf (Cancel, nichts
-                // gestartet): dann klickt der Test wie ein Benutzer noch einmal
-                Warte(() =>
-                {
-                    if (zeit.Enabled)
-                        Element<Button>(form, "buttonUploadStart").PerformClick();
-                    return !zeit.Enabled;
-                }, "Speichern-Dialog bestätigt");
+                Element<Button>(form, "buttonUploadStart").PerformClick();
                 string datei = Path.Combine(einstellungen.PfadUploads, "Upload.ecu");
                 Warte(() => Element<Control>(form, "labelPflichtfelder").Text.Equals(WinDia.Resources.Res.Ul_erfolgreichAbgeschlossen), "Upload erfolgreich abgeschlossen");
                 string[] zeilen = File.ReadAllLines(datei);
