@@ -5,6 +5,7 @@ using System.Linq;
 using System.Windows.Forms;
 using WinDia.Resources;
 using Xunit;
+using static WinDia.Tests.TestUmgebung;
 
 namespace WinDia.Tests
 {
@@ -13,11 +14,6 @@ namespace WinDia.Tests
     /// </summary>
     public class LaborTests
     {
-        private static T Feld<T>(Form form, string name) where T : Control
-        {
-            return (T)form.Controls.Find(name, true)[0];
-        }
-
         /// <summary>
         /// Software-Verzeichnis im Temp-Ordner mit einer Datei
         /// </summary>
@@ -40,12 +36,12 @@ namespace WinDia.Tests
             dienste.SendTrace += trace.Add;
             using (FormProgrammieren form = new FormProgrammieren(dienste, einstellungen))
             {
-                Assert.Equal("labor.hex", Feld<ListBox>(form, "listBoxDateien").Items[0]);
-                Assert.Equal(Res.Prog_DlVorbereitet, Feld<Label>(form, "labelStatus").Text);
+                Assert.Equal("labor.hex", Element<ListBox>(form, "listBoxDateien").Items[0]);
+                Assert.Equal(Res.Prog_DlVorbereitet, Element<Label>(form, "labelStatus").Text);
                 form.Programmieren(Path.Combine(einstellungen.PfadSW, "labor.hex"));
                 Assert.Equal(new[] { "Tx: 84 13 00 34 12", "Tx: 84 13 01 78 56", "Tx: 84 13 0A CD AB" },
                              trace.FindAll(t => t.StartsWith("Tx:")));
-                Assert.Equal(Res.Prog_DlAbgeschlossen, Feld<Label>(form, "labelStatus").Text);
+                Assert.Equal(Res.Prog_DlAbgeschlossen, Element<Label>(form, "labelStatus").Text);
                 Assert.Equal(EcuTyp.Digiprop, dienste.AktuelleEcu);
             }
             Directory.Delete(einstellungen.PfadSW, true);
@@ -62,7 +58,7 @@ namespace WinDia.Tests
             {
                 form.Programmieren(Path.Combine(einstellungen.PfadSW, "labor.hex"));
                 Assert.Equal(new[] { "Tx: 84 13 00 34 12", "Tx: 84 13 01 99 99" }, trace.FindAll(t => t.StartsWith("Tx:")));
-                Assert.Equal(Res.Prog_DlFehlgeschlagen, Feld<Label>(form, "labelStatus").Text);
+                Assert.Equal(Res.Prog_DlFehlgeschlagen, Element<Label>(form, "labelStatus").Text);
                 Assert.Equal(EcuTyp.Digiprop, dienste.AktuelleEcu);
             }
             Directory.Delete(einstellungen.PfadSW, true);
@@ -86,8 +82,8 @@ namespace WinDia.Tests
                 Assert.Equal("Tx: 31 01 FF 00", tx[1]);
                 Assert.StartsWith("Tx: 2E F1 5C 00 00 5B", tx[2]);
                 Assert.Equal(new[] { 33, 66, 100 }, fortschritt);
-                Assert.Equal(100, Feld<ProgressBar>(form, "progressBar1").Value);
-                Assert.Equal(Res.Prog_DlAbgeschlossen, Feld<Label>(form, "labelStatus").Text);
+                Assert.Equal(100, Element<ProgressBar>(form, "progressBar1").Value);
+                Assert.Equal(Res.Prog_DlAbgeschlossen, Element<Label>(form, "labelStatus").Text);
             }
             Directory.Delete(einstellungen.PfadSW, true);
         }
@@ -103,7 +99,7 @@ namespace WinDia.Tests
             {
                 form.Programmieren(Path.Combine(einstellungen.PfadSW, "labor.s19"));
                 Assert.Equal(new[] { "Tx: 10 02" }, trace.FindAll(t => t.StartsWith("Tx:")));
-                Assert.Equal(Res.Prog_DlFehlgeschlagen, Feld<Label>(form, "labelStatus").Text);
+                Assert.Equal(Res.Prog_DlFehlgeschlagen, Element<Label>(form, "labelStatus").Text);
             }
             Directory.Delete(einstellungen.PfadSW, true);
         }
@@ -117,8 +113,8 @@ namespace WinDia.Tests
             einstellungen.PfadSW = Path.Combine(Path.GetTempPath(), "labor_fehlt_" + Guid.NewGuid().ToString("N"));
             using (FormProgrammieren form = new FormProgrammieren(dienste, einstellungen))
             {
-                Assert.Equal(Res.Prog_PfadExistiertNicht, Feld<Label>(form, "labelStatus").Text);
-                Assert.False(Feld<Button>(form, "buttonProgrammieren").Enabled);
+                Assert.Equal(Res.Prog_PfadExistiertNicht, Element<Label>(form, "labelStatus").Text);
+                Assert.False(Element<Button>(form, "buttonProgrammieren").Enabled);
             }
         }
 
@@ -129,8 +125,8 @@ namespace WinDia.Tests
             using (FormEepromKomplett form = new FormEepromKomplett(dienste))
             {
                 form.Show();
-                Feld<Button>(form, "buttonLesen").PerformClick();
-                ListBox liste = Feld<ListBox>(form, "listBoxInhalt");
+                Element<Button>(form, "buttonLesen").PerformClick();
+                ListBox liste = Element<ListBox>(form, "listBoxInhalt");
                 Assert.Equal(0x100, liste.Items.Count);
                 Assert.Equal("0000: 12 34", liste.Items[0]);
                 Assert.Equal("0001: 56 78", liste.Items[1]);
@@ -149,8 +145,8 @@ namespace WinDia.Tests
             using (FormEepromKomplett form = new FormEepromKomplett(dienste))
             {
                 form.Show();
-                Feld<Button>(form, "buttonLesen").PerformClick();
-                ListBox liste = Feld<ListBox>(form, "listBoxInhalt");
+                Element<Button>(form, "buttonLesen").PerformClick();
+                ListBox liste = Element<ListBox>(form, "listBoxInhalt");
                 Assert.Equal(0x800, liste.Items.Count);
                 Assert.Equal("0000: 00 11 22 33 44 55 66 77 88 99 AA BB CC DD EE FF", liste.Items[0]);
                 Assert.Equal("0010: --", liste.Items[1]);
@@ -167,17 +163,17 @@ namespace WinDia.Tests
             using (FormEepromAdresse form = new FormEepromAdresse(dienste))
             {
                 form.Show();
-                NumericUpDown adresse = Feld<NumericUpDown>(form, "numericUpDownAdresse");
-                NumericUpDown wert = Feld<NumericUpDown>(form, "numericUpDownWert");
+                NumericUpDown adresse = Element<NumericUpDown>(form, "numericUpDownAdresse");
+                NumericUpDown wert = Element<NumericUpDown>(form, "numericUpDownWert");
                 adresse.Value = 1;
-                Feld<Button>(form, "buttonLesen").PerformClick();
+                Element<Button>(form, "buttonLesen").PerformClick();
                 Assert.Equal(0x5678, wert.Value);
-                Assert.Equal("Ok", Feld<Label>(form, "labelStatus").Text);
+                Assert.Equal("Ok", Element<Label>(form, "labelStatus").Text);
                 adresse.Value = 0;
                 wert.Value = 0x1234;
-                Feld<Button>(form, "buttonSchreiben").PerformClick();
+                Element<Button>(form, "buttonSchreiben").PerformClick();
                 Assert.Equal("Tx: 84 13 00 34 12", trace.FindLast(t => t.StartsWith("Tx:")));
-                Assert.Equal("Ok", Feld<Label>(form, "labelStatus").Text);
+                Assert.Equal("Ok", Element<Label>(form, "labelStatus").Text);
                 Assert.Equal(EcuTyp.Digiprop, dienste.AktuelleEcu);
             }
         }
@@ -191,13 +187,13 @@ namespace WinDia.Tests
             using (FormEepromAdresse form = new FormEepromAdresse(dienste))
             {
                 form.Show();
-                Feld<NumericUpDown>(form, "numericUpDownAdresse").Value = 5;
-                Feld<Button>(form, "buttonLesen").PerformClick();
-                Assert.Equal(0xABCD, Feld<NumericUpDown>(form, "numericUpDownWert").Value);
-                Feld<NumericUpDown>(form, "numericUpDownWert").Value = 0x1234;
-                Feld<Button>(form, "buttonSchreiben").PerformClick();
+                Element<NumericUpDown>(form, "numericUpDownAdresse").Value = 5;
+                Element<Button>(form, "buttonLesen").PerformClick();
+                Assert.Equal(0xABCD, Element<NumericUpDown>(form, "numericUpDownWert").Value);
+                Element<NumericUpDown>(form, "numericUpDownWert").Value = 0x1234;
+                Element<Button>(form, "buttonSchreiben").PerformClick();
                 Assert.Equal("Tx: 3D 13 10 00 05 02 12 34", trace.FindLast(t => t.StartsWith("Tx:")));
-                Assert.Equal("Ok", Feld<Label>(form, "labelStatus").Text);
+                Assert.Equal("Ok", Element<Label>(form, "labelStatus").Text);
             }
         }
 
@@ -208,14 +204,14 @@ namespace WinDia.Tests
             using (FormDirektProtokoll form = new FormDirektProtokoll(dienste))
             {
                 form.Show();
-                Feld<TextBox>(form, "textBoxAnfrage").Text = "22 F1 93";
-                Feld<Button>(form, "buttonSenden").PerformClick();
-                ListBox liste = Feld<ListBox>(form, "listBoxProtokoll");
+                Element<TextBox>(form, "textBoxAnfrage").Text = "22 F1 93";
+                Element<Button>(form, "buttonSenden").PerformClick();
+                ListBox liste = Element<ListBox>(form, "listBoxProtokoll");
                 Assert.Equal(new object[] { "Tx: 22 F1 93", "Rx: 62 F1 93 52 43 4D" }, liste.Items.Cast<object>());
                 // ein leeres Feld ist keine Anfrage: nichts wird gesendet, die Antwort nennt den Fehler
                 List<string> gesendet = TestUmgebung.Gesendet(dienste);
-                Feld<TextBox>(form, "textBoxAnfrage").Text = "";
-                Feld<Button>(form, "buttonSenden").PerformClick();
+                Element<TextBox>(form, "textBoxAnfrage").Text = "";
+                Element<Button>(form, "buttonSenden").PerformClick();
                 Assert.Empty(gesendet);
                 Assert.Equal(new object[] { "Tx: ", "Rx: InvalidFormat" }, liste.Items.Cast<object>().Skip(2));
             }
@@ -227,7 +223,7 @@ namespace WinDia.Tests
             Dienste dienste = TestUmgebung.Starte("labor_rcm.txt");
             FormTrace form = new FormTrace(dienste);
             form.Show();
-            ListBox liste = Feld<ListBox>(form, "listBoxTrace");
+            ListBox liste = Element<ListBox>(form, "listBoxTrace");
             dienste.DirektRequest("22 F1 93");
             Assert.Equal(new object[] { "Tx: 22 F1 93", "Rx: 62 F1 93 52 43 4D" }, liste.Items.Cast<object>());
             form.Close();
