@@ -971,6 +971,7 @@ namespace WinDia
 			txt = Format.AddLine(txt, "Gesamtgewicht", textBoxGewicht.Text);
 			txt = Format.AddLine(txt, "Km-Stand", textBoxKmStand.Text);
 			txt = Format.AddLine(txt, "Fahrgestellnummer", textBoxFahrgestellNr.Text);
+			txt = Format.AddLine(txt, "Getriebe", comboBoxGetriebe.Text);
 			txt = Format.AddLine(txt, "Hinterachsübersetzung", textBox_iHa.Text);
 			txt = Format.AddLine(txt, "Reifen", comboBoxReifen.Text);
 			txt = Format.AddLine(txt, "Kunde", textBoxKunde.Text);

@@ -70,6 +70,8 @@ namespace WinDia.Tests
                 Element<Control>(form, "textBoxTyp").Text = "Tourismo";
                 Element<Control>(form, "textBoxKennzeichen").Text = "S-AB 123";
                 Element<Control>(form, "textBoxGewicht").Text = "18000";
+                ComboBox getriebe = Element<ComboBox>(form, "comboBoxGetriebe");
+                getriebe.SelectedIndex = getriebe.FindStringExact("ZF 16 S 181");
                 Element<Control>(form, "textBoxKunde").Text = "Kunde";
                 Element<Control>(form, "textBoxStadt").Text = "Stuttgart";
                 ComboBox land = Element<ComboBox>(form, "comboBoxLand");
@@ -98,6 +100,7 @@ namespace WinDia.Tests
                 Warte(() => Element<Control>(form, "labelPflichtfelder").Text.Equals(WinDia.Resources.Res.Ul_erfolgreichAbgeschlossen), "Upload erfolgreich abgeschlossen");
                 string[] zeilen = File.ReadAllLines(datei);
                 Assert.Equal(new[] { "[WinDia]", "[Eingaben]", "[Ident]", "[Fehlerspeicher]", "[EEPROM]" }, Array.FindAll(zeilen, z => z.StartsWith("[")));
+                Assert.Contains("Getriebe=\"ZF 16 S 181\"", zeilen);
                 Assert.Contains("Land=\"Deutschland\"", zeilen);
                 Assert.Contains("Einsatzbereich=\"Stadtbus\"", zeilen);
                 Assert.Contains("HardwareKennung=\"RCM-HW\"", zeilen);
