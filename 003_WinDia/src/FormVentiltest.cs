@@ -59,6 +59,11 @@ namespace WinDia
           // never reset here.
           if (dienst.AktuelleEcu != EcuTyp.Digiprop)
             ResetAll();
+          // alles deaktivieren, bis wieder Stillstand gemeldet wird
+          groupBoxProp.Enabled = false;
+          groupBoxSW.Enabled = false;
+          groupBoxDvk.Enabled = false;
+          groupBoxVR119.Enabled = false;
           return;
         }
 

@@ -160,7 +160,8 @@ namespace WinDia.Tests
         [Fact]
         public void Ventiltest_ImStillstandVorhandeneVentileFreigegeben()
         {
-            FormVentiltest form = Zeige(new FormVentiltest(Starte("diag_vera.txt")));
+            Dienste dienste = Starte("diag_vera.txt");
+            FormVentiltest form = Zeige(new FormVentiltest(dienste));
             GroupBox prop = Element<GroupBox>(form, "groupBoxProp");
 
             Warte(() => prop.Enabled, "Ventile freigegeben");
@@ -169,6 +170,14 @@ namespace WinDia.Tests
             Assert.False(Element<GroupBox>(form, "groupBoxDvk").Enabled);   // meldet 65535: nicht vorhanden
             Assert.True(Element<GroupBox>(form, "groupBoxVR119").Enabled);
             Assert.Equal("", Element<Label>(form, "labelStatusText").Text);
+
+            // fährt das Fahrzeug danach an, werden alle Gruppen wieder gesperrt
+            Environment.SetEnvironmentVariable("WINDIA_ECU", Einheit("diag_vera_fahrt.txt"));
+            dienste.SucheEcu();
+            Warte(() => Element<Label>(form, "labelStatusText").Text != "", "Meldung in Fahrt");
+            Assert.False(prop.Enabled);
+            Assert.False(Element<GroupBox>(form, "groupBoxSW").Enabled);
+            Assert.False(Element<GroupBox>(form, "groupBoxVR119").Enabled);
         }
 
         [Fact]
