@@ -68,8 +68,7 @@ namespace WinDia
             this.dienste = new Dienste(this.einstellungen);
             // InitializeComponent runs inside each case, after CurrentUICulture is set, because
             // ApplyResources resolves localized texts and layout for the current UI culture.
-            // Unknown Sprache values fall back to German and keep the flag image set in
-            // InitializeComponent.
+            // Unknown Sprache values fall back to German and show the German flag.
             switch (this.einstellungen.Sprache)
             {
                 case 0:
@@ -99,6 +98,7 @@ namespace WinDia
                 default:
                     Thread.CurrentThread.CurrentUICulture = new CultureInfo("de");
                     this.InitializeComponent();
+                    this.panelFlagge.BackgroundImage = Properties.Resources.Flagge_D;
                     break;
             }
             // Kein means user name and key code gave no access level. OnShown then forces the user
