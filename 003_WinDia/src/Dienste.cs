@@ -1371,9 +1371,9 @@ namespace WinDia
                         werte.U_Bat_V = Format.ValueToString(ausgabe[29], ausgabe[30], "{0:#0.00}", 0.1f);
                         werte.n_Wapu_UpM = Format.ValueToString(ausgabe[31], ausgabe[32]);
                         // The retarder speed is the transmission speed byte multiplied by
-                        // ausgabe[28] / 5. This is integer division, so 0 to 4 gives a factor of
-                        // 0, and 12 gives a factor of 2.
-                        werte.n_ret_UpM = Format.ValueToString(ausgabe[3], "{0:#0}", ausgabe[28] / 5);
+                        // ausgabe[28] / 5.0, that is n_gw (x 20) times the ratio i_Ret (x 0.01).
+                        // For example, 50 and 137 give 1370.
+                        werte.n_ret_UpM = Format.ValueToString(ausgabe[3], "{0:#0}", ausgabe[28] / 5.0f);
                         werte.To_grdC = Format.NotAvailable;
                         werte.PropStrom_Soll_mA = Format.NotAvailable;
                         werte.PropStrom_Ist_mA = Format.NotAvailable;
