@@ -299,16 +299,16 @@ namespace WinDia
                         break;
                     case EcuID.RetarderHochtrieb:   //Ausgabe in Prozenteinheit
                         byte[] ausgabe = { 0x22, 0x00, 0x02 };
-                        float temp = 0;
+                        float hochtrieb = 0;
                         if (GetDaten(ref ausgabe) == ResponseCode.Ok)
                         {
                             if (ausgabe.Length >= 0x04)
                             {
                                 // The byte is in hundredths, so 135 displays as 1.35. A short
                                 // reply that is still OK leaves daten empty.
-                                temp = ausgabe[3];
-                                temp /= 100;
-                                daten = String.Format("{0:#0.00}", temp);
+                                hochtrieb = ausgabe[3];
+                                hochtrieb /= 100;
+                                daten = String.Format("{0:#0.00}", hochtrieb);
                             }
                         }
                         else
@@ -316,16 +316,16 @@ namespace WinDia
                         break;
                     case EcuID.KuehltempAbschaltung:
                         byte[] ausgabe1 = { 0x22, 0x00, 0x02 };
-                        int temp1;
+                        int temperatur;
                         if (GetDaten(ref ausgabe1) == ResponseCode.Ok)
                         {
                             if (ausgabe1.Length >= 0x06)
                             {
                                 // The byte carries an offset of −50 °C. For example, 70 means 20
                                 // °C.
-                                temp1 = ausgabe1[5];
-                                temp1 -= 50;
-                                daten = temp1.ToString();
+                                temperatur = ausgabe1[5];
+                                temperatur -= 50;
+                                daten = temperatur.ToString();
                             }
                         }
                         else
@@ -460,11 +460,11 @@ namespace WinDia
             // Format.SignalInvalid so the form can show which entry was rejected, and retCode
             // stays InvalidFormat. In that case neither block nor the fingerprint is written, so
             // the unit is never left half updated.
-            byte[] writeArray = new byte[7];
-            byte[] writeArray2 = new byte[19];
-            writeArray[0] = 0x2E;
-            writeArray[1] = 0x00;
-            writeArray[2] = 0x02;
+            byte[] block0002 = new byte[7];
+            byte[] block0003 = new byte[19];
+            block0002[0] = 0x2E;
+            block0002[1] = 0x00;
+            block0002[2] = 0x02;
             // The ratio is stored as a byte in hundredths and must lie strictly between 0 and
             // 2.55. For example, 1.35 becomes 135. The value 2.55 itself is rejected, so the byte
             // never reaches 255.
@@ -480,7 +480,7 @@ namespace WinDia
                     // Rounded to four places the float loses its error (0.53 * 100 stays 53, not 52.99...),
                     // then the cast truncates, so 1.234 becomes 123 and any part below one hundredth
                     // is dropped.
-                    writeArray[3] = (byte)Math.Round(floatWert, 4);
+                    block0002[3] = (byte)Math.Round(floatWert, 4);
                 }
             else
             {
@@ -488,7 +488,7 @@ namespace WinDia
                 retCode = ResponseCode.InvalidFormat;
             }
             if (byte.TryParse(parameter.RklBlinkversatz_pc, out byteWert))
-                writeArray[4] = byteWert;
+                block0002[4] = byteWert;
             else
             {
                 parameter.RklBlinkversatz_pc = Format.SignalInvalid;
@@ -499,7 +499,7 @@ namespace WinDia
             // EolDatenLesen.
             if (short.TryParse(parameter.Tieftemperaturabschaltung_grdC, out shortWert))
                 if (shortWert >= -50 && shortWert <= 205)
-                    writeArray[5] = (byte)(shortWert + 50);
+                    block0002[5] = (byte)(shortWert + 50);
                 else
                 {
                     parameter.Tieftemperaturabschaltung_grdC = Format.SignalInvalid;
@@ -521,55 +521,55 @@ namespace WinDia
                 else
                 {
                     floatWert *= 100;
-                    writeArray[6] = (byte)Math.Round(floatWert, 4);
+                    block0002[6] = (byte)Math.Round(floatWert, 4);
                 }
             else
             {
                 parameter.WapuUebersetzung = Format.SignalInvalid;
                 retCode = ResponseCode.InvalidFormat;
             }
-            writeArray2[0] = 0x2E;
-            writeArray2[1] = 0x00;
-            writeArray2[2] = 0x03;
+            block0003[0] = 0x2E;
+            block0003[1] = 0x00;
+            block0003[2] = 0x03;
             // The byte fields are taken as entered. byte.TryParse already limits them to 0–255 and
             // rejects negatives.
             if (byte.TryParse(parameter.CanRevshiftGwgrad, out byteWert))
-                writeArray2[3] = byteWert;
+                block0003[3] = byteWert;
             else
             {
                 parameter.CanRevshiftGwgrad = Format.SignalInvalid;
                 retCode = ResponseCode.InvalidFormat;
             }
             if (byte.TryParse(parameter.CanRevshiftSteigung_pc, out byteWert))
-                writeArray2[4] = byteWert;
+                block0003[4] = byteWert;
             else
             {
                 parameter.CanRevshiftSteigung_pc = Format.SignalInvalid;
                 retCode = ResponseCode.InvalidFormat;
             }
             if (byte.TryParse(parameter.CanRevshiftdelay_s, out byteWert))
-                writeArray2[5] = byteWert;
+                block0003[5] = byteWert;
             else
             {
                 parameter.CanRevshiftdelay_s = Format.SignalInvalid;
                 retCode = ResponseCode.InvalidFormat;
             }
             if (byte.TryParse(parameter.TempregStart_grdC, out byteWert))
-                writeArray2[6] = byteWert;
+                block0003[6] = byteWert;
             else
             {
                 parameter.TempregStart_grdC = Format.SignalInvalid;
                 retCode = ResponseCode.InvalidFormat;
             }
             if (byte.TryParse(parameter.TempregEnd_grdC, out byteWert))
-                writeArray2[7] = byteWert;
+                block0003[7] = byteWert;
             else
             {
                 parameter.TempregEnd_grdC = Format.SignalInvalid;
                 retCode = ResponseCode.InvalidFormat;
             }
             if (byte.TryParse(parameter.TempregKonst_grdC, out byteWert))
-                writeArray2[8] = byteWert;
+                block0003[8] = byteWert;
             else
             {
                 parameter.TempregKonst_grdC = Format.SignalInvalid;
@@ -580,19 +580,19 @@ namespace WinDia
             // written back as 0x01.
             if (parameter.Kuehlsystem == "MK6")
             {
-                writeArray2[9] = 0x00;
+                block0003[9] = 0x00;
             }
             else if (parameter.Kuehlsystem == "MK5")
             {
-                writeArray2[9] = 0x01;
+                block0003[9] = 0x01;
             }
             else if (parameter.Kuehlsystem == "MK4")
             {
-                writeArray2[9] = 0x02;
+                block0003[9] = 0x02;
             }
             else if (parameter.Kuehlsystem == "MK3")
             {
-                writeArray2[9] = 0x03;
+                block0003[9] = 0x03;
             }
             else
             {
@@ -601,23 +601,23 @@ namespace WinDia
             }
             // The bytes after the cooling system are padded with 0xFF. The block is always sent at
             // its full length of 19 bytes.
-            writeArray2[10] = 0xFF;
-            writeArray2[11] = 0xFF;
-            writeArray2[12] = 0xFF;
-            writeArray2[13] = 0xFF;
-            writeArray2[14] = 0xFF;
-            writeArray2[15] = 0xFF;
-            writeArray2[16] = 0xFF;
-            writeArray2[17] = 0xFF;
-            writeArray2[18] = 0xFF;
+            block0003[10] = 0xFF;
+            block0003[11] = 0xFF;
+            block0003[12] = 0xFF;
+            block0003[13] = 0xFF;
+            block0003[14] = 0xFF;
+            block0003[15] = 0xFF;
+            block0003[16] = 0xFF;
+            block0003[17] = 0xFF;
+            block0003[18] = 0xFF;
             // The fingerprint is written first, and its result is not checked. Block 0x0002 goes
             // next, and block 0x0003 is sent only if the first block succeeded. Any failed
             // transfer is reported as IfmError.
             if (retCode == ResponseCode.Ok)
             {
                 FingerprintSchreiben();
-                if (GetDaten(ref writeArray) == ResponseCode.Ok)
-                    if (GetDaten(ref writeArray2) == ResponseCode.Ok)
+                if (GetDaten(ref block0002) == ResponseCode.Ok)
+                    if (GetDaten(ref block0003) == ResponseCode.Ok)
                         retCode = ResponseCode.Ok;
                     else
                         retCode = ResponseCode.IfmError;
@@ -636,7 +636,7 @@ namespace WinDia
         {
             byte[] ausgabe = new byte[4];
             ausgabe[0] = 0x31;
-            if (aktion == true)
+            if (aktion)
                 ausgabe[1] = 0x01;
             else
                 ausgabe[1] = 0x02;
@@ -901,7 +901,7 @@ namespace WinDia
         /// <returns>ResponseCode</returns>
         public ResponseCode GetRetarderWerte(RetarderWerte werte)
         {
-            sbyte signalFaktor = 0;
+            sbyte ohneOffset = 0;
             ResponseCode retCode = ResponseCode.NoCommunication;
             if (AktuelleEcu == EcuTyp.Vera)
             {
@@ -919,18 +919,18 @@ namespace WinDia
                         werte.To_grdC = Format.ValueToString(ausgabe[3], -30);
                         werte.PropStrom_Soll_mA = Format.ValueToString(ausgabe[4], ausgabe[5]);
                         werte.PropStrom_Ist_mA = Format.ValueToString(ausgabe[6], ausgabe[7]);
-                        werte.v_soll_kmh = Format.ValueToString(ausgabe[8], signalFaktor);
-                        werte.v_ist_kmh = Format.ValueToString(ausgabe[9], signalFaktor);
+                        werte.v_soll_kmh = Format.ValueToString(ausgabe[8], ohneOffset);
+                        werte.v_ist_kmh = Format.ValueToString(ausgabe[9], ohneOffset);
                         werte.Py_soll_bar = Format.ValueToString(ausgabe[10], ausgabe[11], "{0:#0.00}", 0.01f);
                         werte.Py_ist_bar = Format.ValueToString(ausgabe[12], ausgabe[13], "{0:#0.00}", 0.01f);
                         werte.PEV_Status = Format.NotAvailable;
                         werte.Pv_bar = Format.NotAvailable;
                         werte.Pg_soll_bar = Format.NotAvailable;
                         werte.Pg_ist_bar = Format.NotAvailable;
-                        werte.RSS = Format.ValueToString(ausgabe[18], signalFaktor);
-                        werte.Fuss = Format.ValueToString(ausgabe[19], signalFaktor);
-                        werte.Bremspedal_pc = Format.ValueToString(ausgabe[20], signalFaktor);
-                        werte.Begrenzung_pc = Format.ValueToString(ausgabe[21], signalFaktor);
+                        werte.RSS = Format.ValueToString(ausgabe[18], ohneOffset);
+                        werte.Fuss = Format.ValueToString(ausgabe[19], ohneOffset);
+                        werte.Bremspedal_pc = Format.ValueToString(ausgabe[20], ohneOffset);
+                        werte.Begrenzung_pc = Format.ValueToString(ausgabe[21], ohneOffset);
                         // The speeds are 16-bit raw values scaled by 0.16. For example, 10000
                         // displays as 1600.
                         werte.n_gw_UpM = Format.ValueToString(ausgabe[22], ausgabe[23], "{0:#0}", 0.16f);
@@ -999,16 +999,16 @@ namespace WinDia
                 //Digiprop Standard
                 if (DigipropVariante == EcuDigipropTyp.Standard)
                 {
-                    werte.Tw_grdC = Format.ValueToString(ausgabe[25 + pos], signalFaktor);
-                    werte.To_grdC = Format.ValueToString(ausgabe[26 + pos], signalFaktor);
+                    werte.Tw_grdC = Format.ValueToString(ausgabe[25 + pos], ohneOffset);
+                    werte.To_grdC = Format.ValueToString(ausgabe[26 + pos], ohneOffset);
                     werte.PropStrom_Soll_mA = Format.ValueToString(ausgabe[15 + pos], ausgabe[16 + pos]);
                     werte.PropStrom_Ist_mA = Format.ValueToString(ausgabe[17 + pos], ausgabe[18 + pos]);
-                    werte.v_soll_kmh = Format.ValueToString(ausgabe[20 + pos], signalFaktor);
-                    werte.v_ist_kmh = Format.ValueToString(ausgabe[19 + pos], signalFaktor);
+                    werte.v_soll_kmh = Format.ValueToString(ausgabe[20 + pos], ohneOffset);
+                    werte.v_ist_kmh = Format.ValueToString(ausgabe[19 + pos], ohneOffset);
                     werte.Py_soll_bar = Format.pySoll(ausgabe[15 + pos], ausgabe[16 + pos]);
                     werte.Py_ist_bar = Format.pyIst(ausgabe[32 + pos], ausgabe[6]);
-                    werte.RSS = Format.ValueToString(ausgabe[13 + pos], signalFaktor);
-                    werte.Fuss = Format.ValueToString(ausgabe[14 + pos], signalFaktor);
+                    werte.RSS = Format.ValueToString(ausgabe[13 + pos], ohneOffset);
+                    werte.Fuss = Format.ValueToString(ausgabe[14 + pos], ohneOffset);
                     werte.Begrenzung_pc = ausgabe[9] > 0 ? "aktiv" : "     ";
                     if (ausgabe[10] > 0)
                         werte.Fehler = ausgabe[10].ToString("d2") + " - " + fsp.GetFehlerText(TextArt.Digiprop, ausgabe[10].ToString("d2"));
@@ -1040,16 +1040,16 @@ namespace WinDia
                 //Digiprop Evo
                 if (DigipropVariante == EcuDigipropTyp.Evo)
                 {
-                    werte.Tw_grdC = Format.ValueToString(ausgabe[25], signalFaktor);
-                    werte.To_grdC = Format.ValueToString(ausgabe[26], signalFaktor);
+                    werte.Tw_grdC = Format.ValueToString(ausgabe[25], ohneOffset);
+                    werte.To_grdC = Format.ValueToString(ausgabe[26], ohneOffset);
                     werte.PropStrom_Soll_mA = Format.ValueToString(ausgabe[15], ausgabe[16]);
                     werte.PropStrom_Ist_mA = Format.ValueToString(ausgabe[37], ausgabe[38]);
                     werte.v_soll_kmh = Format.NotAvailable;
-                    werte.v_ist_kmh = Format.ValueToString(ausgabe[19], signalFaktor);
+                    werte.v_ist_kmh = Format.ValueToString(ausgabe[19], ohneOffset);
                     werte.Py_soll_bar = Format.pySoll(ausgabe[15], ausgabe[16]);
                     // On Evo the live values are at fixed positions, with no error-list offset.
                     werte.Py_ist_bar = Format.pyIst(ausgabe[6], 8);
-                    werte.RSS = Format.ValueToString(ausgabe[13], signalFaktor);
+                    werte.RSS = Format.ValueToString(ausgabe[13], ohneOffset);
                     werte.Fuss = Format.NotAvailable;
                     werte.Begrenzung_pc = ausgabe[9] > 0 ? "aktiv" : "     ";
                     if (ausgabe[10] > 0)
@@ -1095,15 +1095,15 @@ namespace WinDia
                 //Digiprop Actros
                 if (DigipropVariante == EcuDigipropTyp.Actros)
                 {
-                    werte.Tw_grdC = Format.ValueToString(ausgabe[25 + pos], signalFaktor);
-                    werte.To_grdC = Format.ValueToString(ausgabe[26 + pos], signalFaktor);
+                    werte.Tw_grdC = Format.ValueToString(ausgabe[25 + pos], ohneOffset);
+                    werte.To_grdC = Format.ValueToString(ausgabe[26 + pos], ohneOffset);
                     werte.PropStrom_Soll_mA = Format.ValueToString(ausgabe[15 + pos], ausgabe[16 + pos]);
                     werte.PropStrom_Ist_mA = Format.NotAvailable;
                     werte.v_soll_kmh = Format.NotAvailable;
-                    werte.v_ist_kmh = Format.ValueToString(ausgabe[19 + pos], signalFaktor);
+                    werte.v_ist_kmh = Format.ValueToString(ausgabe[19 + pos], ohneOffset);
                     werte.Py_soll_bar = Format.pySoll(ausgabe[15 + pos], ausgabe[16 + pos]);
                     werte.Py_ist_bar = Format.NotAvailable;
-                    werte.RSS = Format.ValueToString(ausgabe[13 + pos], signalFaktor);
+                    werte.RSS = Format.ValueToString(ausgabe[13 + pos], ohneOffset);
                     werte.Fuss = Format.NotAvailable;
                     werte.Begrenzung_pc = ausgabe[9] > 0 ? "aktiv" : "     ";
                     if (ausgabe[10] > 0)
@@ -1159,7 +1159,7 @@ namespace WinDia
                         werte.PropStrom_Soll_mA = Format.ValueToString(ausgabe[14], ausgabe[15]);
                         werte.PropStrom_Ist_mA = Format.ValueToString(ausgabe[16], ausgabe[17]);
                         werte.v_soll_kmh = Format.NotAvailable;
-                        werte.v_ist_kmh = Format.ValueToString(ausgabe[13], signalFaktor);
+                        werte.v_ist_kmh = Format.ValueToString(ausgabe[13], ohneOffset);
                         werte.Py_soll_bar = Format.ValueToString(ausgabe[22], "{0:#0.0}", 0.1f);
                         werte.Py_ist_bar = Format.ValueToString(ausgabe[23], "{0:#0.0}", 0.1f);
                         werte.Pg_soll_bar = Format.ValueToString(ausgabe[18], "{0:#0.0}", 0.1f);
@@ -1171,22 +1171,22 @@ namespace WinDia
                         werte.RSS = Format.NotAvailable;
                         werte.Fuss = Format.NotAvailable;
                         werte.Bremspedal_pc = Format.NotAvailable;
-                        werte.Begrenzung_pc = Format.ValueToString(ausgabe[21], signalFaktor);
+                        werte.Begrenzung_pc = Format.ValueToString(ausgabe[21], ohneOffset);
                         werte.n_gw_UpM = Format.NotAvailable;
                         // On VeraMA the retarder speed and the engine speed both come from bytes
                         // 11–12.
                         werte.n_ret_UpM = Format.ValueToString(ausgabe[11], ausgabe[12]);
                         werte.n_mot_UpM = Format.ValueToString(ausgabe[11], ausgabe[12]);
                         werte.M_min_Nm = Format.NotAvailable;
-                        werte.M_max_Nm = Format.ValueToString(ausgabe[7], signalFaktor);
-                        werte.M_soll_Nm = Format.ValueToString(ausgabe[4], signalFaktor);
-                        werte.M_ist_Nm = Format.ValueToString(ausgabe[6], signalFaktor);
+                        werte.M_max_Nm = Format.ValueToString(ausgabe[7], ohneOffset);
+                        werte.M_soll_Nm = Format.ValueToString(ausgabe[4], ohneOffset);
+                        werte.M_ist_Nm = Format.ValueToString(ausgabe[6], ohneOffset);
                         try{
                             // The date comes from byte 24 (day), byte 25 (month) and bytes 26–27
                             // (year, high byte first), followed by hours, minutes and seconds. An
                             // invalid date such as month 0 makes the constructor throw, and the
                             // date and time are then shown as not available.
-                            DateTime uhrzeit = new DateTime(((int)ausgabe[26] << 8) + (int)ausgabe[27], (int)ausgabe[25], (int)ausgabe[24], (int)ausgabe[28], (int)ausgabe[29], (int)ausgabe[30]);
+                            DateTime uhrzeit = new DateTime((ausgabe[26] << 8) + ausgabe[27], ausgabe[25], ausgabe[24], ausgabe[28], ausgabe[29], ausgabe[30]);
                             werte.Datum = uhrzeit.ToString("yyyy-MM-dd");
                             werte.Zeit = uhrzeit.ToString("HH:mm:ss");
                         }catch(Exception){
@@ -1240,7 +1240,7 @@ namespace WinDia
                         werte.PropStrom_Soll_mA = Format.ValueToString(ausgabe[14], ausgabe[15]);
                         werte.PropStrom_Ist_mA = Format.ValueToString(ausgabe[16], ausgabe[17]);
                         werte.v_soll_kmh = Format.NotAvailable;
-                        werte.v_ist_kmh = Format.ValueToString(ausgabe[13], signalFaktor);
+                        werte.v_ist_kmh = Format.ValueToString(ausgabe[13], ohneOffset);
                         werte.Py_soll_bar = Format.ValueToString(ausgabe[22], "{0:#0.0}", 0.1f);
                         werte.Py_ist_bar = Format.ValueToString(ausgabe[23], "{0:#0.0}", 0.1f);
                         werte.Pg_soll_bar = Format.NotAvailable;
@@ -1252,18 +1252,18 @@ namespace WinDia
                         werte.RSS = Format.NotAvailable;
                         werte.Fuss = Format.NotAvailable;
                         werte.Bremspedal_pc = Format.NotAvailable;
-                        werte.Begrenzung_pc = Format.ValueToString(ausgabe[21], signalFaktor);
+                        werte.Begrenzung_pc = Format.ValueToString(ausgabe[21], ohneOffset);
                         // On VeraMS bytes 11–12 hold the transmission speed instead.
                         werte.n_gw_UpM = Format.ValueToString(ausgabe[11], ausgabe[12]);
                         werte.n_ret_UpM = Format.NotAvailable;
                         werte.n_mot_UpM = Format.NotAvailable;
                         werte.M_min_Nm = Format.NotAvailable;
-                        werte.M_max_Nm = Format.ValueToString(ausgabe[7], signalFaktor);
-                        werte.M_soll_Nm = Format.ValueToString(ausgabe[4], signalFaktor);
-                        werte.M_ist_Nm = Format.ValueToString(ausgabe[6], signalFaktor);
+                        werte.M_max_Nm = Format.ValueToString(ausgabe[7], ohneOffset);
+                        werte.M_soll_Nm = Format.ValueToString(ausgabe[4], ohneOffset);
+                        werte.M_ist_Nm = Format.ValueToString(ausgabe[6], ohneOffset);
                         try
                         {
-                            DateTime uhrzeit = new DateTime(((int)ausgabe[26] << 8) + (int)ausgabe[27], (int)ausgabe[25], (int)ausgabe[24], (int)ausgabe[28], (int)ausgabe[29], (int)ausgabe[30]);
+                            DateTime uhrzeit = new DateTime((ausgabe[26] << 8) + ausgabe[27], ausgabe[25], ausgabe[24], ausgabe[28], ausgabe[29], ausgabe[30]);
                             werte.Datum = uhrzeit.ToString("yyyy-MM-dd");
                             werte.Zeit = uhrzeit.ToString("HH:mm:ss");
                         }
@@ -1323,10 +1323,10 @@ namespace WinDia
                         werte.M_max_Nm = Format.ValueToString(ausgabe[6], "{0:#0}", 20.0f);
                         werte.M_min_Nm = Format.ValueToString(ausgabe[7], "{0:#0}", 20.0f);
                         werte.M_ist_Nm = Format.ValueToString(ausgabe[8], "{0:#0}", 20.0f);
-                        werte.Begrenzung_pc = Format.ValueToString(ausgabe[9], signalFaktor);
+                        werte.Begrenzung_pc = Format.ValueToString(ausgabe[9], ohneOffset);
                         werte.n_mot_UpM = Format.ValueToString(ausgabe[10], "{0:#0}", 20.0f);
-                        werte.RSS = Format.ValueToString(ausgabe[11], signalFaktor);
-                        werte.v_ist_kmh = Format.ValueToString(ausgabe[12], signalFaktor);
+                        werte.RSS = Format.ValueToString(ausgabe[11], ohneOffset);
+                        werte.v_ist_kmh = Format.ValueToString(ausgabe[12], ohneOffset);
                         werte.Tw_grdC = Format.ValueToString(ausgabe[13], -50);
                         werte.isABS = (ausgabe[14] & 0x01) > 0;
                         werte.isTachoNull = (ausgabe[14] & 0x02) > 0;
@@ -1401,7 +1401,7 @@ namespace WinDia
                 byte fAnzahl = 0;
                 byte[] ausgabe = Format.StringToArray(FreeRunString);
                 fAnzahl = ausgabe[11];
-                // The free-run error list is fKount long, starting at byte 12. An entry equal to
+                // The free-run error list is fAnzahl long, starting at byte 12. An entry equal to
                 // the current error in byte 10 is marked with a leading "_".
                 fText = new string[fAnzahl];
                 byte x = 0;
@@ -1432,7 +1432,7 @@ namespace WinDia
                     if (ausgabe[1] > 0)
                     {
                         fStatus = FehlerspeicherStatus.FehlerVorhanden;
-                        fText = new string[(int)ausgabe[1]];
+                        fText = new string[ausgabe[1]];
                         string errortext = "";
                         int x = 0;
                         for (int i = 0; i < ausgabe[1]; i++)
@@ -1482,7 +1482,7 @@ namespace WinDia
                     if (ausgabe[1] > 0)
                     {
                         fStatus = FehlerspeicherStatus.FehlerVorhanden;
-                        fText = new string[(int)ausgabe[1]];
+                        fText = new string[ausgabe[1]];
                         string errortext = "";
                         int x = 0;
                         for (int i = 0; i < ausgabe[1]; i++)
@@ -1521,7 +1521,7 @@ namespace WinDia
                     if (ausgabe[1] > 0)
                     {
                         fStatus = FehlerspeicherStatus.FehlerVorhanden;
-                        fText = new string[(int)ausgabe[1]];
+                        fText = new string[ausgabe[1]];
                         string errortext = "";
                         int x = 0;
                         for (int i = 0; i < ausgabe[1]; i++)
@@ -1635,7 +1635,7 @@ namespace WinDia
             }
             else
                 return "";
-        }   //Ende LeseFehlerText()
+        }   //Ende LeseFehlerTextDigiprop()
         /// <summary>
         /// Lösche Fehlerspeicher
         /// </summary>
@@ -1675,13 +1675,13 @@ namespace WinDia
             {
                 if (code == IdentFormat.ASCII)
                 {
-                    // In BCD each byte gives two characters, so the minimum length is doubled. For
-                    // example, a minimum of 2 bytes needs 4 digits.
                     if (idText.Length < minAnzahl)
                         ret = ResponseCode.InvalidFormat;
                 }
                 else
                 {
+                    // In BCD each byte gives two characters, so the minimum length is doubled. For
+                    // example, a minimum of 2 bytes needs 4 digits.
                     if (idText.Length < minAnzahl * 2)
                         ret = ResponseCode.InvalidFormat;
                 }
