@@ -242,7 +242,7 @@ namespace WinDia
         /// </summary>
         private void OnBotschaften(object sender, EventArgs e)
         {
-            if (dienste.Messbotschaften(true, 61441) == ResponseCode.Ok)
+            if (dienste.Messbotschaften(true, 0xF001) == ResponseCode.Ok)
             {
                 labelStatus.ForeColor = Color.LightGreen;
                 labelStatus.Text = "Botschaft erfolgreich aktiviert";

@@ -756,8 +756,8 @@ namespace WinDia
 			// an upload was started here.
 			if (uploadLaeuft)
 			{
-				string[] txt = text.Split('|');
-				byte code = Convert.ToByte(txt[0]);
+				string[] teile = text.Split('|');
+				byte code = Convert.ToByte(teile[0]);
 				if (code == 1)
 				{
 					labelPflichtfelder.BackColor = SystemColors.Control;
@@ -797,7 +797,7 @@ namespace WinDia
 		private bool CheckFelder()
 		{
 			bool checkOk = true;
-			uint tmp = 0;
+			uint gewicht = 0;
 			if (comboBoxHersteller.SelectedIndex != -1)
 			{
 				comboBoxHersteller.BackColor = colorUnmarked;
@@ -825,7 +825,7 @@ namespace WinDia
 				textBoxKennzeichen.BackColor = colorMarked;
 				checkOk = false;
 			}
-			if ((textBoxGewicht.Text.Length >= 3) && (UInt32.TryParse(textBoxGewicht.Text, out tmp)))
+			if ((textBoxGewicht.Text.Length >= 3) && (UInt32.TryParse(textBoxGewicht.Text, out gewicht)))
 			{
 				textBoxGewicht.BackColor = colorUnmarked;
 			}
@@ -960,7 +960,7 @@ namespace WinDia
 			winVersion += Environment.OSVersion.Version.Minor.ToString() + " Revision: ";
 			winVersion += Environment.OSVersion.Version.Revision.ToString() + " Build: ";
 			winVersion += Environment.OSVersion.Version.Build.ToString() + " SP ";
-			winVersion += Environment.OSVersion.ServicePack.ToString();
+			winVersion += Environment.OSVersion.ServicePack;
 			if (Environment.Is64BitOperatingSystem) { winVersion += "  - 64 Bit"; }
 			txt = Format.AddLine(txt, "Windows Version", winVersion);
 			txt = Format.AddLine(txt, "SectionHeader", "Eingaben");
@@ -979,8 +979,8 @@ namespace WinDia
 			// Country items are expected to end in "_" plus a key of land; the part after the
 			// first "_" is looked up. For example, an item ending in "_DE" writes "Deutschland".
 			// An item without "_" or with an unknown key throws here.
-			string[] ctry = comboBoxLand.Text.Split(new char[] { '_' } );
-			txt = Format.AddLine(txt, "Land", land[ctry[1]]);
+			string[] landTeile = comboBoxLand.Text.Split(new char[] { '_' } );
+			txt = Format.AddLine(txt, "Land", land[landTeile[1]]);
 			// Anything not marked as truck is written as bus. CheckFelder keeps the button hidden
 			// until one of the two is checked.
 			if (radioButtonTruck.Checked)
@@ -1069,8 +1069,8 @@ namespace WinDia
 			txt = Format.AddLine(txt, "SectionHeader", "Fehlerspeicher");
 			ushort zaehler = 0;
 			string[] fehlerspeicher;
-			FehlerspeicherStatus fehlerSpeicherAvailable = dienste.LeseFehlerspeicher(out fehlerspeicher);
-			if (fehlerSpeicherAvailable == FehlerspeicherStatus.FehlerVorhanden)
+			FehlerspeicherStatus fehlerspeicherStatus = dienste.LeseFehlerspeicher(out fehlerspeicher);
+			if (fehlerspeicherStatus == FehlerspeicherStatus.FehlerVorhanden)
 			{
 				txt += "EventAnz" + "=" + fehlerspeicher.Length.ToString() + Environment.NewLine;
 				foreach (string item in fehlerspeicher)
@@ -1124,19 +1124,18 @@ namespace WinDia
 		/// </summary>
 		private void UploadDigiprop(string txt, string datei)
 		{
-			string tmpTxt = txt;
 			dienste.QuickProtokoll(true);
 			progressBar1.Maximum = 0x7F;
-			tmpTxt = Format.AddLine(tmpTxt, "SectionHeader", "EEPROM");
+			txt = Format.AddLine(txt, "SectionHeader", "EEPROM");
 			// The loop variable is a byte, so the bound must stay below 0xFF or the loop never
 			// ends. As written it reads the 128 addresses 0x00 to 0x7F, and the last value set
 			// equals the progress bar maximum.
 			for (byte i = 0x00; i <= 0x7F; i++)
 			{
-				tmpTxt += LeseWert(i) + Environment.NewLine;
+				txt += LeseWert(i) + Environment.NewLine;
 				progressBar1.Value = i;
 			}
-			System.IO.File.WriteAllText(datei, tmpTxt);
+			System.IO.File.WriteAllText(datei, txt);
 			dienste.QuickProtokoll(false);
 			labelPflichtfelder.BackColor = SystemColors.Control;
 			labelPflichtfelder.ForeColor = Color.Green;
@@ -1149,7 +1148,7 @@ namespace WinDia
 
 		private string LeseWert(byte adresse)
 		{
-			string tmp = "--,----";
+			string zeile;
 			ushort[] wert = new ushort[2];
 			ResponseCode status = dienste.SpeicherLesen(adresse, ref wert);
 			if (status == ResponseCode.Ok)
@@ -1157,15 +1156,15 @@ namespace WinDia
 				// Each line is the address in hex, a comma, then both words in hex. For example,
 				// address 0x0A with words 0x12 and 0x34 gives "0A,1234". X2 is a minimum width, so
 				// a word above 0xFF widens the field.
-				tmp = adresse.ToString("X2") + "," + wert[0].ToString("X2") + wert[1].ToString("X2");
+				zeile = adresse.ToString("X2") + "," + wert[0].ToString("X2") + wert[1].ToString("X2");
 			}
 			else
 			{
 				// A failed read keeps the address and writes dashes, so the EEPROM section always
 				// has one line per address.
-				tmp = adresse.ToString("X2") + ",----";
+				zeile = adresse.ToString("X2") + ",----";
 			}
-			return tmp;
+			return zeile;
 		}
 		#endregion
 	}
