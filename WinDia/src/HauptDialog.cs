@@ -114,17 +114,17 @@ namespace WinDia
                 this.labelUser.Text = this.einstellungen.Benutzer;
                 this.labelLevel.Text = this.CurrentLevel.ToString();
             }
-            // Sets the window height per level: 0x159 (345) for Kein, BasicLevel and unknown
+            // Sets the window height per level: 345 for Kein, BasicLevel and unknown
             // levels, 450 for HighLevel. Development keeps the height from the resources and also
             // shows the reset button.
             switch (this.CurrentLevel)
             {
                 case Levels.Kein:
-                    base.Height = 0x159;
+                    base.Height = 345;
                     break;
 
                 case Levels.BasicLevel:
-                    base.Height = 0x159;
+                    base.Height = 345;
                     break;
 
                 case Levels.HighLevel:
@@ -136,7 +136,7 @@ namespace WinDia
                     break;
 
                 default:
-                    base.Height = 0x159;
+                    base.Height = 345;
                     break;
             }
             // Subscribed last. Start and SucheEcu only run in OnShown, so status texts arrive
@@ -209,7 +209,7 @@ namespace WinDia
                         case EcuTyp.RCM:
                         case EcuTyp.VeraMA:
                         case EcuTyp.VeraMS:
-                            base.Height = 0x159;
+                            base.Height = 345;
                             break;
                     }
                 }
@@ -220,7 +220,7 @@ namespace WinDia
                 this.toolStripStatusLabel1.Text = Res.Hf_KeineEcu;
                 // Retry starts a new search. Abort closes the main window, which ends Dienste in
                 // OnClosing. Ignore keeps the window open without a unit.
-                DialogResult result = MessageBox.Show((Res.Hf_ConnectMsg1 + "\n") + Res.Hf_ConnectMsg2 + "\n" + Res.Hf_ConnectMsg3, Res.Hf_KeineKommunikation, MessageBoxButtons.AbortRetryIgnore, MessageBoxIcon.Exclamation);
+                DialogResult result = MessageBox.Show(Res.Hf_ConnectMsg1 + "\n" + Res.Hf_ConnectMsg2 + "\n" + Res.Hf_ConnectMsg3, Res.Hf_KeineKommunikation, MessageBoxButtons.AbortRetryIgnore, MessageBoxIcon.Exclamation);
                 if (result == DialogResult.Retry)
                 {
                     this.dienste.SucheEcu();
@@ -278,20 +278,20 @@ namespace WinDia
         /// </summary>
         private void EinstellungenLaden()
         {
-            bool flag = false;
+            bool geladen = false;
             if (Directory.Exists(Anwendung.ConfigPfad))
             {
                 if (File.Exists(Anwendung.ConfigPfad + @"\Config.xml"))
                 {
                     this.einstellungen = (Einstellungen) ObjectXML.DeserializeFromXmlFile(Anwendung.ConfigPfad + @"\Config.xml", typeof(Einstellungen));
-                    flag = true;
+                    geladen = true;
                 }
             }
             else
             {
                 Directory.CreateDirectory(Anwendung.ConfigPfad);
             }
-            if (!flag)
+            if (!geladen)
             {
                 this.einstellungen.Reset();
                 ObjectXML.SerializeToXmlFile(this.einstellungen, Anwendung.ConfigPfad + @"\Config.xml");
@@ -323,9 +323,9 @@ namespace WinDia
         {
             FormSprachAuswahl auswahl = new FormSprachAuswahl(this.einstellungen);
             Point location = base.Location;
-            // Places the language dialog 0x1ec (492) pixels right and 80 down from the main
+            // Places the language dialog 492 pixels right and 80 down from the main
             // window's top-left corner.
-            location.Offset(0x1ec, 80);
+            location.Offset(492, 80);
             auswahl.Location = location;
             // The language is applied only in the constructor, so a confirmed choice needs a
             // restart.
@@ -588,8 +588,7 @@ namespace WinDia
             this.Focus();
             if (this.CurrentLevel == Levels.Kein)
             {
-                DialogResult result = this.BenutzerDialog();
-                if (result != DialogResult.OK)
+                if (this.BenutzerDialog() != DialogResult.OK)
                 {
                     Application.Exit();
                 }
