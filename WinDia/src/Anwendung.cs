@@ -18,9 +18,7 @@ namespace WinDia
             get
             {
                 // Comes from the assembly's informational or file version, not from a setting.
-                string Version = System.Windows.Forms.Application.ProductVersion;
-
-                return Version;
+                return Application.ProductVersion;
             }
         }
         /// <summary>

@@ -75,14 +75,14 @@ namespace WinDia
       Add (Res.Sg_KundeProjekt,         dienst.GetEcuId (EcuID.KundeProjekt));
       Add (Res.Sg_SachnummerKunde,      dienst.GetEcuId (EcuID.SachnummerKunde));
       Add (Res.Sg_RetarderHochtrieb,    dienst.GetEcuId (EcuID.RetarderHochtrieb));
-      string value = dienst.GetEcuId(EcuID.KuehltempAbschaltung);
+      string wert = dienst.GetEcuId(EcuID.KuehltempAbschaltung);
 
       // Only the exact text "120" is marked red. Any other value, including other spellings of it,
       // stays black.
-      if (value == "120")
-        pos = Add(Res.Sg_KuehltempAbschaltung, value);
+      if (wert == "120")
+        pos = Add(Res.Sg_KuehltempAbschaltung, wert);
       else
-        Add(Res.Sg_KuehltempAbschaltung, value);    
+        Add(Res.Sg_KuehltempAbschaltung, wert);    
     }
 
     /// <summary>
@@ -109,15 +109,12 @@ namespace WinDia
         if (e.Index >= 0)
         {
           // Zeilenobjekt in 2 Strings splitten
-          string str = listBox1.Items[e.Index].ToString();
-          string[] teile = str.Split(new Char[] { '\t' });
+          string[] teile = listBox1.Items[e.Index].ToString().Split(new Char[] { '\t' });
 
           e.Graphics.DrawString(teile[0], e.Font, textfarbe, e.Bounds, StringFormat.GenericDefault);
 
-          int anz = teile.Length;
-
           // Rows without a tab, such as single titles, draw only the first part.
-          if (anz >= 2)
+          if (teile.Length >= 2)
             e.Graphics.DrawString(teile[1], e.Font, textfarbe, layout, StringFormat.GenericDefault);
         }
 

@@ -247,7 +247,7 @@ namespace WinDia
         public static string pySoll(byte iSollHigh, byte iSollLow)
         {
             UInt16 ergebnis = iSollHigh;
-            UInt32 ergebnis2 = 0;
+            UInt32 ergebnisSkaliert = 0;
             ergebnis <<= 8;
             ergebnis += iSollLow;
             // Raw values up to 345 give 0.00.
@@ -255,13 +255,13 @@ namespace WinDia
             {
                 // The product is formed in UInt32 because (65535-345)*2850 exceeds the UInt16
                 // range.
-                ergebnis2 = ergebnis - (UInt32)345;
-                ergebnis2 *= 2850;
+                ergebnisSkaliert = ergebnis - (UInt32)345;
+                ergebnisSkaliert *= 2850;
                 // Integer division drops the remainder before the 0.001 scaling; e.g. raw 540
                 // gives (195*2850)/195 = 2850, shown as 2.85.
-                ergebnis2 /= 195;
+                ergebnisSkaliert /= 195;
             }
-            float ergebnisf = ergebnis2 * 0.001f;
+            float ergebnisf = ergebnisSkaliert * 0.001f;
             return String.Format("{0:#0.00}", ergebnisf);
         }
 

@@ -2,7 +2,6 @@ namespace WinDia
 {
     using System;
     using System.Windows.Forms;
-    using System.Xml.Serialization;
 
     /// <summary>
     /// Diese Klasse enthält den Haupt Einstiegspunkt für die Anwendung.
