@@ -14,36 +14,36 @@ namespace WinDia
         /// </summary>
         public static uint EepromMaxAdresse(EcuTyp typ)
         {
-            uint maxaddy = 0;
+            uint maxAdresse = 0;
             switch(typ)
             {
                 case EcuTyp.Digiprop:
-                    maxaddy = 0xFF;
+                    maxAdresse = 0xFF;
                     break;
                 case EcuTyp.DigipropQuick:
-                    maxaddy = 0xFF;
+                    maxAdresse = 0xFF;
                     break;
                 case EcuTyp.Vera:
-                    maxaddy = 0x1FFF;
+                    maxAdresse = 0x1FFF;
                     break;
                 case EcuTyp.VeraMA:
-                    maxaddy = 0x1FFF;
+                    maxAdresse = 0x1FFF;
                     break;
                 case EcuTyp.VeraMS:
-                    maxaddy = 0x1FFF;
+                    maxAdresse = 0x1FFF;
                     break;
                 case EcuTyp.VeraKodier:
-                    maxaddy = 0x1FFF;
+                    maxAdresse = 0x1FFF;
                     break;
                 case EcuTyp.RCM:
-                    maxaddy = 0x7FFF;
+                    maxAdresse = 0x7FFF;
                     break;
                 // Any other type yields 0, which callers cannot tell apart from a one-byte EEPROM.
                 default:
-                    maxaddy = 0;
+                    maxAdresse = 0;
                     break;
             }
-            return maxaddy;
+            return maxAdresse;
         }
 
         /// <summary>

@@ -1,5 +1,4 @@
 using System;
-using System.Windows.Forms;
 
 namespace WinDia {
   /// <summary>
@@ -26,7 +25,7 @@ namespace WinDia {
     public int VeraBaudrate { get; set; }
 
     /// <summary>
-    /// RcmBaudrate is kept as text while VeraBaudrate is a number, so both can't be handled alike.
+    /// Setzt alle Einstellungen auf ihre Standardwerte.
     /// </summary>
     public void Reset() {
       this.Benutzer = "- - - - - -";
@@ -38,7 +37,7 @@ namespace WinDia {
       this.PfadSW = Environment.GetFolderPath(Environment.SpecialFolder.CommonDocuments) + "\\WinDia";
       this.PfadMessungen = Environment.GetFolderPath(Environment.SpecialFolder.CommonDocuments) + "\\WinDia\\Records";
       this.RcmBaudrate = "500000";
-      this.ComPort = (byte)1;
+      this.ComPort = 1;
       this.VeraBaudrate = 57600;
     }
   }

@@ -3,7 +3,6 @@ namespace WinDia
     using System;
     using System.ComponentModel;
     using System.Windows.Forms;
-    using System.Xml.Serialization;
     using InterfaceManagerV4Lib;
 
     /// <summary>
@@ -20,11 +19,11 @@ namespace WinDia
         /// <summary>
         /// Konstruktor der Klasse ManagedSink
         /// </summary>
-        /// <param name="sender"></param>
-        public ManagedSink(object sender)
+        /// <param name="hintergrundWorker"></param>
+        public ManagedSink(object hintergrundWorker)
         {
             // "as" gives null instead of throwing for the wrong type.
-            worker = sender as BackgroundWorker;
+            worker = hintergrundWorker as BackgroundWorker;
         }
 
         /// <summary>
@@ -47,7 +46,7 @@ namespace WinDia
             }
             catch (Exception err)
             {
-                MessageBox.Show(err.Message.ToString());
+                MessageBox.Show(err.Message);
             }
 
         }
@@ -67,7 +66,7 @@ namespace WinDia
             }
             catch (Exception err)
             {
-                MessageBox.Show(err.Message.ToString());
+                MessageBox.Show(err.Message);
             }
         }
 
@@ -82,13 +81,13 @@ namespace WinDia
             {
                 // Separator here is "|" with no spaces, unlike the progress message, so parsing
                 // must allow for both forms.
-                string lStatus_Status = lStatus.ToString() + "|" + strStatus;
+                string userState = lStatus.ToString() + "|" + strStatus;
                 // Fixed value 1000 marks status messages for the ProgressChanged handler.
-                worker.ReportProgress(1000, lStatus_Status);
+                worker.ReportProgress(1000, userState);
             }
             catch (Exception err)
             {
-                MessageBox.Show(err.Message.ToString());
+                MessageBox.Show(err.Message);
             }
         }
     }
