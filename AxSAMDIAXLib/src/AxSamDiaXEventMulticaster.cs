@@ -63,8 +63,7 @@ namespace AxSAMDIAXLib
 		public virtual void ECUParameterChanged(int lState)
 		{
 			AxSAMDIAXLib._DSamDiaXEvents_ECUParameterChangedEvent e = new AxSAMDIAXLib._DSamDiaXEvents_ECUParameterChangedEvent(lState);
-			// This call uses the raise method with the Event suffix, unlike the others; keep the
-			// name as it is.
+			// This call uses the raise method with the Event suffix, unlike the others.
 			parent.RaiseOnECUParameterChangedEvent(parent, e);
 		}
 
@@ -146,8 +145,8 @@ namespace AxSAMDIAXLib
 			parent.RaiseOnBlocksequencerUserEvent(parent, e);
 			// These assignments write through the ref parameters to the COM caller. Without them,
 			// handler replies and stop requests would be lost.
-			pstrReturnData = (string)e.pstrReturnData;
-			pbStopBlocksequencer = (bool)e.pbStopBlocksequencer;
+			pstrReturnData = e.pstrReturnData;
+			pbStopBlocksequencer = e.pbStopBlocksequencer;
 		}
 
 		public virtual void HardwareDetectionFinished(int lNumberOfDevices)

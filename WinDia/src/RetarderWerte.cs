@@ -56,9 +56,6 @@ namespace WinDia
         #endregion
 
         #region Resultierender Stellwert Retarderstrom
-        /// <summary>
-        /// RSS is used as it stands.
-        /// </summary>
         public string RSS { get; set; } //Resultierender Stellwert Retarderstrom
         #endregion
 
@@ -173,11 +170,7 @@ namespace WinDia
         public bool isEBS { get; set; }
         #endregion
 
-        #region es liegen keine Fehler vor
-        /// <summary>
-        /// The region title says no errors are present, so true may mean "no error" rather than
-        /// "error". Check where it is set before relying on either meaning.
-        /// </summary>
+        #region es liegen Fehler vor
         public bool isFehler { get; set; }
         #endregion
 
