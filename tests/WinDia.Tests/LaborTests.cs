@@ -10,7 +10,7 @@ using static WinDia.Tests.TestUmgebung;
 namespace WinDia.Tests
 {
     /// <summary>
-    /// Programmieren, EEPROM komplett, EEPROM-Adresse, direktes Protokoll und Trace (Jobs 15-19).
+    /// Programmieren, EEPROM komplett, EEPROM-Adresse, direktes Protokoll und Trace.
     /// </summary>
     public class LaborTests
     {

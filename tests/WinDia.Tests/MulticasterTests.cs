@@ -5,7 +5,7 @@ using Xunit;
 namespace WinDia.Tests
 {
     /// <summary>
-    /// Job 20: AxSamDiaXEventMulticaster gibt die Ereignisse der COM-Schnittstelle an AxSamDiaX weiter.
+    /// AxSamDiaXEventMulticaster gibt die Ereignisse der COM-Schnittstelle an AxSamDiaX weiter.
     /// Aufgerufen wird der Sink über _DSamDiaXEvents, wie der COM-Server es tut.
     /// </summary>
     public class MulticasterTests
